@@ -1,0 +1,9 @@
+namespace FxProNS
+{
+	public enum EffectsQuality
+	{
+		Low,
+		Medium,
+		High
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class controlHub : MonoBehaviour {
+
+	public float Vertical;
+	public float Horizontal;
+}

@@ -1,0 +1,182 @@
+// Stand-in for Unity's built-in components: audio, camera, light, terrain, renderers, animator, particle emitter,
+// textures, physics objects (they hold values only: nothing moves unless a script or the host moves it) and Gizmos.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+	public class AudioClip : Object { }
+
+	public class AudioSource : Behaviour
+	{
+		public AudioClip clip;
+		public bool loop, playOnAwake = true, mute;
+		public float volume = 1f, pitch = 1f, spatialBlend, minDistance = 1f, maxDistance = 500f;
+		public bool isPlaying { get; private set; }
+		/// <summary>The clips played one-shot, in order (the host part reads them).</summary>
+		public readonly List<AudioClip> oneShots = new List<AudioClip>();
+		public void Play() { isPlaying = true; }
+		public void Stop() { isPlaying = false; }
+		public void Pause() { isPlaying = false; }
+		public void PlayOneShot(AudioClip clip) { oneShots.Add(clip); }
+		public void PlayOneShot(AudioClip clip, float volumeScale) { oneShots.Add(clip); }
+	}
+
+	public static class AudioListener
+	{
+		public static float volume = 1f;
+		public static bool pause;
+	}
+
+	public class Camera : Behaviour
+	{
+		public Rect rect = new Rect(0, 0, 1, 1);
+		public float fieldOfView = 60f;
+		public int cullingMask = -1;
+		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
+	}
+
+	public class Light : Behaviour { public float intensity = 1f, range = 10f; public Color color = Color.white; }
+
+	public class TerrainData : Object { }
+	public class Terrain : Behaviour
+	{
+		public float detailObjectDensity = 1f, detailObjectDistance = 80f, treeDistance = 5000f, basemapDistance = 1000f, heightmapPixelError = 5f;
+		public TerrainData terrainData;
+	}
+
+	public class Material : Object { public Color color = Color.white; }
+	public class Renderer : Component
+	{
+		public bool enabled = true;
+		public Material material = new Material();
+		public Rendering.ShadowCastingMode shadowCastingMode = Rendering.ShadowCastingMode.On;
+		/// <summary>Nothing is rendered: the host part decides whether a renderer counts as seen.</summary>
+		public bool isVisible { get; set; }
+	}
+	public class MeshRenderer : Renderer { }
+	public class SkinnedMeshRenderer : Renderer { }
+
+	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
+	public class Animator : Behaviour
+	{
+		public readonly Dictionary<AvatarIKGoal, Vector3> ikPositions = new Dictionary<AvatarIKGoal, Vector3>();
+		public readonly Dictionary<AvatarIKGoal, float> ikWeights = new Dictionary<AvatarIKGoal, float>();
+		public void SetIKPosition(AvatarIKGoal goal, Vector3 position) { ikPositions[goal] = position; }
+		public void SetIKPositionWeight(AvatarIKGoal goal, float value) { ikWeights[goal] = value; }
+		public void SetIKRotation(AvatarIKGoal goal, Quaternion rotation) { }
+		public void SetIKRotationWeight(AvatarIKGoal goal, float value) { }
+		public void SetLookAtPosition(Vector3 position) { }
+		public void SetLookAtWeight(float weight) { }
+		public void Play(string stateName) { }
+		public void SetBool(string name, bool value) { }
+		public void SetTrigger(string name) { }
+	}
+
+	public class Animation : Behaviour { public bool Play() { return true; } public bool Play(string name) { return true; } }
+
+	public class EllipsoidParticleEmitter : Component
+	{
+		public bool emit, enabled = true;
+		public float minEmission, maxEmission;
+	}
+
+	public class Texture : Object { public int width, height; }
+	public class Texture2D : Texture { public Texture2D(int width, int height) { this.width = width; this.height = height; } }
+	public class Sprite : Object { }
+
+	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
+	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
+	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic, ContinuousSpeculative }
+
+	public class Rigidbody : Component
+	{
+		public Vector3 velocity, angularVelocity, centerOfMass, inertiaTensor = Vector3.one;
+		public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
+		public bool isKinematic, useGravity = true, detectCollisions = true;
+		public RigidbodyInterpolation interpolation;
+		public CollisionDetectionMode collisionDetectionMode;
+		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
+		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
+		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
+		{
+			if (mode == ForceMode.Impulse) velocity += force / mass;
+			else if (mode == ForceMode.VelocityChange) velocity += force;
+		}
+		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
+		public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(force), mode); }
+		public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
+		public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
+		public void Sleep() { velocity = angularVelocity = Vector3.zero; }
+		public void WakeUp() { }
+		public void MovePosition(Vector3 p) { position = p; }
+		public void MoveRotation(Quaternion r) { rotation = r; }
+	}
+
+	public class Collider : Component { public bool enabled = true, isTrigger; }
+	public class BoxCollider : Collider { }
+	public class SphereCollider : Collider { }
+	public class CapsuleCollider : Collider { }
+	public class MeshCollider : Collider { }
+
+	public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
+	public struct WheelHit { public Vector3 point, normal, forwardDir, sidewaysDir; public float force, forwardSlip, sidewaysSlip; public Collider collider; }
+	public struct JointSpring { public float spring, damper, targetPosition; }
+
+	public class WheelCollider : Collider
+	{
+		public float motorTorque, brakeTorque, steerAngle, radius = 0.5f, rpm, mass = 20f, suspensionDistance = 0.3f, wheelDampingRate = 0.25f;
+		public Vector3 center;
+		public JointSpring suspensionSpring;
+		public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { stiffness = 1f }, sidewaysFriction = new WheelFrictionCurve { stiffness = 1f };
+		/// <summary>The host part decides whether the wheel touches ground and where.</summary>
+		public bool grounded;
+		public WheelHit groundHit;
+		public bool isGrounded { get { return grounded; } }
+		public bool GetGroundHit(out WheelHit hit) { hit = grounded ? groundHit : default(WheelHit); return grounded; }
+	}
+
+	public struct SoftJointLimit { public float limit, bounciness, contactDistance; }
+	public struct SoftJointLimitSpring { public float spring, damper; }
+	public class Joint : Component { public Rigidbody connectedBody; public Vector3 axis, anchor; public bool enableCollision; public float breakForce = Mathf.Infinity; }
+	public class CharacterJoint : Joint
+	{
+		public Vector3 swingAxis;
+		public SoftJointLimit lowTwistLimit, highTwistLimit, swing1Limit, swing2Limit;
+		public bool enableProjection;
+	}
+	public class HingeJoint : Joint { }
+	public class ConfigurableJoint : Joint { }
+
+	public struct RaycastHit { public Vector3 point, normal; public float distance; public Transform transform; public Collider collider; }
+	public struct LayerMask { public int value; public static implicit operator int(LayerMask m) { return m.value; } }
+
+	public static class Physics
+	{
+		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
+		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { hit = default(RaycastHit); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { hit = default(RaycastHit); return false; }
+		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask) { hit = default(RaycastHit); return false; }
+		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { hit = default(RaycastHit); return false; }
+	}
+	public struct Ray { public Vector3 origin, direction; public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; } }
+
+	public struct Collision { public Collider collider; public GameObject gameObject; public Transform transform; public Vector3 relativeVelocity; }
+
+	public static class Gizmos
+	{
+		public static Color color = Color.white;
+		/// <summary>What was drawn, in order: the shape's name, its centre, its size and the colour it was drawn in.</summary>
+		public static readonly List<(string shape, Vector3 center, float size, Color color)> drawn = new List<(string, Vector3, float, Color)>();
+		public static void DrawCube(Vector3 center, Vector3 size) { drawn.Add(("Cube", center, size.x, color)); }
+		public static void DrawWireCube(Vector3 center, Vector3 size) { drawn.Add(("WireCube", center, size.x, color)); }
+		public static void DrawSphere(Vector3 center, float radius) { drawn.Add(("Sphere", center, radius, color)); }
+		public static void DrawWireSphere(Vector3 center, float radius) { drawn.Add(("WireSphere", center, radius, color)); }
+	}
+}
+
+namespace UnityEngine.Rendering
+{
+	public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+}

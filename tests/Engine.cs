@@ -1,0 +1,11 @@
+// Shared by the tests: every test starts from an empty engine and a fresh data folder; they run one at a time.
+using System;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+public abstract class EngineTest
+{
+	protected EngineTest() { Host.Reset(); }
+}
