@@ -89,8 +89,7 @@ public class MBike : MonoBehaviour {
 
 	public static float Speed (Rigidbody rb)
 	{
-		float speed = rb.velocity.magnitude * 3.6f;
-		return speed > 149f ? 149f : speed;
+		return rb.velocity.magnitude * 3.6f;
 	}
 
 	public static int Gear (float speed, float redline, out float rpm)
