@@ -173,7 +173,7 @@ namespace UnityEngine
 				if (!more) { co.stack.Pop(); continue; }
 				var y = top.Current;
 				if (y is IEnumerator nested) { co.stack.Push(nested); continue; }
-				if (y is Coroutine inner) { co.waitingOn = inner; return; }
+				co.frame = Time.frameCount;
 				co.waitingOn = y is WaitForSeconds w ? (object)(Time.time + w.seconds) : y;
 				return;
 			}
@@ -185,7 +185,7 @@ namespace UnityEngine
 		{
 			var w = co.waitingOn;
 			if (w is WaitForEndOfFrame) return endOfFrame;
-			if (endOfFrame) return false;
+			if (endOfFrame || co.frame == Time.frameCount) return false;
 			if (w is float t) return Time.time >= t;
 			if (w is AsyncOperation op) return op.isDone;
 			if (w is Coroutine inner) return inner.done;

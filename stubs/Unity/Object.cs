@@ -227,6 +227,7 @@ namespace UnityEngine
 	{
 		internal readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
 		internal object waitingOn;
+		internal int frame;
 		internal MonoBehaviour owner;
 		internal bool done;
 	}
