@@ -277,6 +277,8 @@ namespace UnityEngine
 			Resources.assets.Clear();
 			Input.Reset();
 			AudioListener.volume = 1f;
+			Gizmos.drawn.Clear(); Gizmos.color = Color.white;
+			Log.Clear();
 			QualitySettings.level = 0;
 			Screen.width = 1600; Screen.height = 1000;
 			Random.Reseed();

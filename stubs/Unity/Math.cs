@@ -204,7 +204,8 @@ namespace UnityEngine
 		}
 		public static float Angle(Quaternion a, Quaternion b)
 		{
-			return (float)(Math.Acos(Math.Min(Math.Abs(Dot(a, b)), 1f)) * 2 * Mathf.Rad2Deg);
+			float d = Math.Min(Math.Abs(Dot(a, b)), 1f);
+			return d > 0.999999f ? 0f : (float)(Math.Acos(d) * 2 * Mathf.Rad2Deg);
 		}
 	}
 
