@@ -8,7 +8,8 @@ public class MBike_MP : Photon.MonoBehaviour {
 	public float Vertical;
 
 	public float bikeSpeed;
-	public int CurrentGear;
+	// The gear at rest, which SFX_MP reads in its Start before the first FixedUpdate.
+	public int CurrentGear = 1;
 	public float EngineRPM;
 	public float EngineRedline = 9000f;
 	public bool isRearWheelInAir;

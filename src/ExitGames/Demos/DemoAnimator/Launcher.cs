@@ -9,9 +9,13 @@ namespace ExitGames.Demos.DemoAnimator
     {
         #region MonoBehaviour CallBacks
 
+        // A player back from a room he left (LobyManager.LeaveRoom) is still connected.
         void Start()
         {
-            PhotonNetwork.ConnectUsingSettings("1");
+            if (PhotonNetwork.connected)
+                PhotonNetwork.JoinRandomRoom();
+            else
+                PhotonNetwork.ConnectUsingSettings("1");
         }
 
         #endregion
