@@ -86,6 +86,7 @@ public class LiveTilesTests : EngineTest
 		Click(50, 110);
 		Click(50, 110);
 		Click(20, 940);   // the app bar is still sliding in below the screen's bottom
+		Assert.Equal(new[] { "W0", "G0" }, clicks);
 		Host.Step(20);
 		Click(20, 940);
 		var box = GameObject.Find("LiveTileMessageBox").GetComponent<LiveTileMessageBox>();

@@ -243,7 +243,7 @@ namespace UnityEngine
 			foreach (var mb in Behaviours())
 				if (mb.started && mb.GetComponent<Animator>() is Animator an && an.enabled) Call(mb, "OnAnimatorIK", 0);
 			Send("LateUpdate");
-			foreach (var mb in Behaviours()) if (mb.started) Call(mb, "OnGUI", null);
+			foreach (var mb in Behaviours()) if (mb.started && Live(mb)) Call(mb, "OnGUI", null);
 			GUI.EndPass();
 			RunCoroutines(true);
 			foreach (var d in destroys.ToArray())
