@@ -1,12 +1,13 @@
-// Stand-in for Unity IAP (UnityEngine.Purchasing): initialises at once; every purchase fails as not paid.
+// Stand-in for Unity IAP (UnityEngine.Purchasing): initialises at once; every purchase fails as not paid
+// (an unknown product id only logs a warning, as in Unity IAP).
 using System.Collections.Generic;
 
 namespace UnityEngine.Purchasing
 {
-	public enum ProductType { Consumable, NonConsumable, Subscription }
-	public enum PurchaseProcessingResult { Complete, Pending }
-	public enum PurchaseFailureReason { PurchasingUnavailable, ProductUnavailable, UserCancelled, PaymentDeclined, Unknown }
-	public enum InitializationFailureReason { PurchasingUnavailable, NoProductsAvailable, AppNotKnown }
+	public enum ProductType { Consumable, NonConsumable }
+	public enum PurchaseProcessingResult { Complete }
+	public enum PurchaseFailureReason { PaymentDeclined }
+	public enum InitializationFailureReason { PurchasingUnavailable }
 
 	public class ProductDefinition
 	{
@@ -76,8 +77,8 @@ namespace UnityEngine.Purchasing
 			public void InitiatePurchase(string productId)
 			{
 				var d = products.Find(p => p.id == productId);
-				listener.OnPurchaseFailed(new Product(productId, d == null ? ProductType.Consumable : d.type),
-					d == null ? PurchaseFailureReason.ProductUnavailable : PurchaseFailureReason.UserCancelled);
+				if (d == null) { Debug.LogWarning("Unable to purchase unknown product with id: " + productId); return; }
+				listener.OnPurchaseFailed(new Product(d.id, d.type), PurchaseFailureReason.PaymentDeclined);
 			}
 		}
 	}
