@@ -12,7 +12,8 @@ using Xunit;
 
 public class AdsAndShopTests : EngineTest, IDisposable
 {
-	readonly int logStart = Host.Log.Count;
+	readonly int logStart;
+	public AdsAndShopTests() { logStart = Host.Log.Count; } // after the engine's reset
 	public void Dispose() { Assert.DoesNotContain(Host.Log.Skip(logStart), l => l.StartsWith("Exception:")); }
 
 	static MenuScene StartMenu()
