@@ -51,11 +51,15 @@ public class MBike : MonoBehaviour {
 	void Start ()
 	{
 		outsideControls = GameObject.Find ("gameScenario").GetComponent<controlHub> ();
+		// The player's bike starts the chase camera, which then finds its points on this bike.
+		if (!ai)
+			GameObject.Find ("MovingCamera").GetComponent<SmoothCam> ().setGo = true;
 	}
 
 	void FixedUpdate ()
 	{
-		if (crashed && crashTime == 0f)
+		// Kept while riding, so hareket finds the speed of the crash even in a frame without a physics step.
+		if (!crashed)
 			ragdollSpeed = rb.velocity;
 		crashTime = Crash (crashed, crashTime, ref restartBike);
 		bikeSpeed = Speed (rb);
@@ -89,7 +93,9 @@ public class MBike : MonoBehaviour {
 
 	public static float Speed (Rigidbody rb)
 	{
-		return rb.velocity.magnitude * 3.6f;
+		// The HUD shows it through a table of the whole numbers below 150.
+		float speed = rb.velocity.magnitude * 3.6f;
+		return speed > 149f ? 149f : speed;
 	}
 
 	public static int Gear (float speed, float redline, out float rpm)
