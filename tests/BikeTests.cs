@@ -1,0 +1,132 @@
+// The bikes in a race level: riding (player and AI), collisions, cameras, sounds and the rider's pose (issue 7).
+using UnityEngine;
+using Xunit;
+
+public class BikeTests : EngineTest
+{
+	static Collider Zone(int layer, string tag = "Untagged")
+	{
+		var go = new GameObject("zone") { layer = layer, tag = tag };
+		return go.AddComponent<BoxCollider>();
+	}
+
+	static void Place(MBike b, Vector3 at, Vector3 velocity)
+	{
+		b.transform.position = at;
+		b.GetComponent<Rigidbody>().velocity = velocity;
+	}
+
+	static void Hit(MBike b, Collider c) { b.transform.Find("body").gameObject.SendMessage("OnTriggerEnter", c); }
+
+	[Fact]
+	public void PlayerJoystickAndKeysReachTheWheelsAndTheRespawnPointIsTheNearestPathPoint()
+	{
+		var s = LevelTests.Race();
+		var b = s.player;
+		Place(b, new Vector3(1, 0, 41), Vector3.zero);
+		Host.SetAxis("Vertical", 1f);
+		Host.SetAxis("Horizontal", -0.5f);
+		Host.Step(3);
+		Assert.Equal(300f / 1.112f, b.coll_rearWheel.motorTorque, 2);
+		Assert.Equal((-15f, 0f), (b.coll_frontWheel.steerAngle, b.coll_rearWheel.brakeTorque));
+		Assert.Equal((new Vector3(0, 0, 40), new Vector3(0, 0, 50), 4), (b.reSpawnPoint, b.reSpawnDirection, b.reSpanwPointIndex));
+		Host.SetAxis("Vertical", -1f);
+		Host.Step(3);
+		Assert.Equal((-1f, 0f, 1000f, 1000f), (s.hub.Vertical, b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque, b.coll_frontWheel.brakeTorque));
+		Host.SetAxis("Vertical", 0f);
+		Host.SetKey(KeyCode.Alpha2, true);
+		Host.Step(3);
+		Assert.Equal((300f, 0f), (b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque));
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void AiSteersToTheNextPathPointAndRespawnsOneAhead()
+	{
+		var s = LevelTests.Race();
+		var b = s.ai1;
+		Host.Step(2);
+		float steer = -3f / Mathf.Sqrt(9f + 81f);
+		Assert.Equal(steer * 30f, b.coll_frontWheel.steerAngle, 3);
+		Assert.Equal(0.9f * 300f, b.coll_rearWheel.motorTorque, 2);
+		Assert.Equal((new Vector3(0, 0, 10), new Vector3(0, 0, 20), 1), (b.reSpawnPoint, b.reSpawnDirection, b.reSpanwPointIndex));
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void AiBrakesInSharpTurnsAboveFrenHizLimitCoastsAboveTopSpeedAndKeepsThrottleInSectors()
+	{
+		var s = LevelTests.Race();
+		var b = s.ai1;
+		Place(b, new Vector3(10, 0, 10), new Vector3(0, 0, 12f));     // 43 km/h, target 45 degrees left
+		Host.Step(4);
+		Assert.Equal((270f, 0f), (b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque));
+		b.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 15f); // 54 km/h
+		Host.Step(4);
+		Assert.Equal((0f, 1000f), (b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque));
+		Place(b, new Vector3(1, 0, 10), new Vector3(0, 0, 30f));       // 108 km/h on course
+		Host.Step(4);
+		Assert.Equal((0f, 0f), (b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque));
+		var sector = Zone(0, "fullGaz");
+		b.gameObject.SendMessage("OnTriggerStay", sector);
+		b.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 10f);
+		Host.Step(4);
+		Assert.Equal(0f, b.coll_rearWheel.motorTorque);
+		b.gameObject.SendMessage("OnTriggerExit", sector);
+		Host.Step(4);
+		Assert.Equal(270f, b.coll_rearWheel.motorTorque, 2);
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void CrashThrowsTheRiderAndTheRestartPutsHimBackOnTheBikeAtTheRespawnPoint()
+	{
+		var s = LevelTests.Race();
+		var b = s.player;
+		var hip = s.rider.transform.Find("Armature/mixamorig:Hips").GetComponent<Rigidbody>();
+		Place(b, new Vector3(0.5f, 0, 41), new Vector3(0, 0, 10f));
+		Host.Step(3);
+		Hit(b, Zone(0));
+		Host.Step(1, 0.005f); // a frame without a physics step
+		Assert.True(b.crashed && b.ragdoll && s.rider.ragdoll);
+		Assert.False(hip.isKinematic);
+		Assert.Equal(new Vector3(0, 50, 500), hip.velocity);
+		Host.Run(2.5f);
+		Assert.True(b.crashed);
+		Host.Run(1f);
+		Assert.False(b.crashed || b.ragdoll || b.restartBike);
+		Assert.True(hip.isKinematic);
+		Assert.Equal((new Vector3(0, 0, 40), Vector3.zero), (b.transform.position, b.GetComponent<Rigidbody>().velocity));
+		Assert.Single(b.GetComponent<AudioSource>().oneShots, c => c.name == "crash");
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void ResetZonesRestartSlowHitsDoNotCrashOnlyThePlayerFinishesAndNothingHappensAfter()
+	{
+		var s = LevelTests.Race();
+		var b = s.player;
+		Place(b, new Vector3(3, 0, 41), new Vector3(0, 0, 3f));
+		Host.Step(3);
+		Hit(b, Zone(0));
+		Hit(b, Zone(20));
+		Host.Step();
+		Assert.False(b.crashed);
+		Assert.True(b.restartBike);
+		Assert.Equal((new Vector3(0, 0, 40), Quaternion.identity, Vector3.zero), (b.transform.position, b.transform.rotation, b.GetComponent<Rigidbody>().velocity));
+		Host.Step();
+		Assert.False(b.restartBike);
+		Hit(s.ai1, Zone(21));
+		Host.Step();
+		Assert.False(s.screen.isFinish);
+		Hit(b, Zone(21));
+		b.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 20f);
+		Host.Step(3);
+		Assert.True(s.screen.isFinish);
+		Hit(b, Zone(0));
+		Hit(b, Zone(20));
+		Host.Step();
+		Assert.False(b.crashed || b.restartBike);
+		LevelTests.NoExceptions();
+	}
+}
