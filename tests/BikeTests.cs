@@ -129,4 +129,130 @@ public class BikeTests : EngineTest
 		Assert.False(b.crashed || b.restartBike);
 		LevelTests.NoExceptions();
 	}
+
+	[Fact]
+	public void SmoothCamFindsItsPointsCyclesThreeSavedViewsAndShowsTheCrashView()
+	{
+		PlayerPrefs.SetInt("cameraIndex", 2);
+		var s = LevelTests.Race();
+		var cam = s.cam;
+		var head = s.rider.transform.Find("head").GetComponent<SkinnedMeshRenderer>();
+		var point = s.player.transform.Find("Campoint1").position + new Vector3(0, 0.5f, -0.5f);
+		Assert.Equal(("3", 2), (cam.camText.text, cam.index));
+		Assert.True((cam.transform.position - point).magnitude < 0.05f);
+		Host.PressButton("Jump");
+		Host.Run(0.25f);
+		Assert.Equal(("1", 0, 0), (cam.camText.text, cam.index, PlayerPrefs.GetInt("cameraIndex")));
+		Assert.Equal(UnityEngine.Rendering.ShadowCastingMode.ShadowsOnly, head.shadowCastingMode);
+		Host.PressButton("Jump");
+		Host.Step();
+		Assert.Equal(0, cam.index);
+		Host.Run(1f);
+		Host.PressButton("Jump");
+		Host.Step(2);
+		Assert.Equal(("2", 1, 1), (cam.camText.text, cam.index, PlayerPrefs.GetInt("cameraIndex")));
+		Assert.Equal(UnityEngine.Rendering.ShadowCastingMode.On, head.shadowCastingMode);
+		Place(s.player, new Vector3(0, 0, 30), new Vector3(0, 0, 10f));
+		Host.Step(3);
+		Hit(s.player, Zone(0));
+		Host.Step(2);
+		Assert.Equal(3, cam.index);
+		Host.Run(3.5f);
+		Assert.Equal(1, cam.index);
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void MovingCamSnapsToItsPointAndJumpMovesToTheChaseViewAndBack()
+	{
+		var s = LevelTests.Race();
+		var go = new GameObject("backCamera");
+		var cam = go.AddComponent<MovingCam>();
+		cam.backCamera = go.AddComponent<Camera>();
+		cam.target = new[] { s.player.transform, s.player.transform };
+		cam.camLoc1 = s.player.transform.Find("Campoint1");
+		cam.setGo = true;
+		Host.Step(2);
+		var point0 = s.player.transform.Find("Campoint0").position;
+		Assert.Equal(point0, go.transform.position);
+		Host.PressButton("Jump");
+		Host.Step();
+		Assert.True(cam.index == 1 && cam.moving);
+		Host.Run(3f);
+		Assert.False(cam.moving);
+		Assert.True((go.transform.position - new Vector3(0, 1, -2)).magnitude < 0.01f);
+		Host.PressButton("Jump");
+		Host.Step();
+		Assert.Equal(0, cam.index);
+		Host.Run(2f);
+		Assert.Equal(point0, go.transform.position);
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void EngineSoundsFollowRpmAndSpeedAndSkidsBurnoutsAndBrakingRaisePebbles()
+	{
+		var s = LevelTests.Race();
+		var b = s.player;
+		var sfx = b.GetComponent<SFX>();
+		var engine = b.GetComponent<AudioSource>();
+		var emitter = b.GetComponentInChildren<EllipsoidParticleEmitter>();
+		var rb = b.GetComponent<Rigidbody>();
+		float rolling = 20f / Mathf.PI * 60f;
+		rb.velocity = new Vector3(0, 0, 20f);
+		b.coll_rearWheel.rpm = rolling;
+		Host.Step(4);
+		Assert.Equal(3, b.CurrentGear);
+		Assert.Equal(4680f, b.EngineRPM, 1);
+		Assert.Equal(0.52f, engine.pitch, 3);
+		Assert.Equal(3.6f, sfx.highRPMAudio.pitch, 3);
+		Assert.Equal(Mathf.Sqrt(0.52f), sfx.highRPMAudio.volume, 3);
+		Assert.Contains(engine.oneShots, c => c.name == "gearingSound");
+		Assert.False(emitter.emit || sfx.skidSound.isPlaying);
+		b.coll_rearWheel.rpm = 3 * rolling;
+		Host.Step(4);
+		Assert.True(b.pebbles && emitter.emit && sfx.skidSound.isPlaying);
+		b.coll_rearWheel.rpm = rolling;
+		Host.Step(4);
+		Assert.False(emitter.emit || sfx.skidSound.isPlaying);
+		rb.velocity = new Vector3(6f, 0, 20f);
+		Host.Step(4);
+		Assert.True(sfx.skidSound.isPlaying);
+		Assert.Equal(1f, sfx.skidSound.volume);
+		b.coll_rearWheel.grounded = false;
+		Host.Step(4);
+		Assert.False(sfx.skidSound.isPlaying);
+		Assert.Equal(0f, sfx.tireSound.volume);
+		Host.SetAxis("Vertical", -1f);
+		Host.Step(4);
+		Assert.False(emitter.emit);
+		b.coll_rearWheel.grounded = true;
+		Host.Step(4);
+		Assert.True(emitter.emit);
+		LevelTests.NoExceptions();
+	}
+
+	[Fact]
+	public void RiderPoseFollowsTheBikesRollPitchAndThrottleThroughTheDurumTable()
+	{
+		var s = LevelTests.Race();
+		var h = s.rider;
+		h.Durum[11] = 128 | 8;
+		s.player.transform.rotation = Quaternion.Euler(12, 0, 9);
+		s.player.GetComponent<Rigidbody>().velocity = new Vector3(0, 0, 10f);
+		Host.SetAxis("Vertical", 1f);
+		Host.Run(2f);
+		Assert.Equal((11, 128, 8), (h.durum, h.lf, h.ysag));
+		var e = h.transform.localEulerAngles;
+		Assert.Equal(7f, e.x, 2);
+		Assert.Equal(9f, e.z, 2);
+		Assert.Equal(0f, h.IK_leftFootTarget.localPosition.y, 3);
+		Assert.Equal(0.3f, h.IK_rightFootTarget.localPosition.y, 3);
+		Host.SetAxis("Vertical", 0f);
+		Host.Run(2.5f);
+		Assert.Equal(10, h.durum);
+		Assert.Equal(Quaternion.identity, h.transform.localRotation);
+		Assert.Equal(0.3f, h.IK_leftFootTarget.localPosition.y, 3);
+		LevelTests.NoExceptions();
+	}
 }

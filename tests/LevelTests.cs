@@ -74,4 +74,155 @@ public class LevelTests : EngineTest
 		Assert.Equal(("01", "01", ((int)(t * 100f % 100)).ToString("00")), (s.start.dakikaTxt.text, s.start.saniyeTxt.text, s.start.saliseTxt.text));
 		NoExceptions();
 	}
+
+	[Fact]
+	public void PlacingComesFromTheRidersPathIndexes()
+	{
+		var s = Race();
+		s.ai1.transform.position = new Vector3(0, 0, 40);
+		s.ai2.transform.position = new Vector3(0, 0, 20);
+		var seen = new List<string>();
+		foreach (float z in new[] { 10f, 30f, 50f })
+		{
+			s.player.transform.position = new Vector3(0, 0, z);
+			Host.Step(4);
+			seen.Add(s.placing.OyuncuDereceText.text);
+		}
+		Assert.Equal(new[] { "3rd", "2nd", "1st" }, seen);
+		NoExceptions();
+	}
+
+	[Theory]
+	[InlineData(0, 1)]
+	[InlineData(1, 0)]
+	[InlineData(2, 1)]
+	public void FinishScreenUsesTheControlLayoutAndPlaysItsMusicWhenMusicIsOn(int kontrol, int music)
+	{
+		PlayerPrefs.SetInt("kontrol", kontrol);
+		PlayerPrefs.SetInt("music", music);
+		var s = Race();
+		Assert.Equal((kontrol == 0, kontrol == 2, kontrol != 2), (s.solSag.activeSelf, s.joys.activeSelf, s.gazFren.activeSelf));
+		Assert.Equal(kontrol == 1 ? new Vector2(-1000, 116) : new Vector2(300, 50), ((RectTransform)s.gazFren.transform.Find("Down")).anchoredPosition);
+		Assert.False(s.finishPanel.activeSelf);
+		s.screen.isFinish = true;
+		Host.Step();
+		Assert.Equal((true, false), (s.finishPanel.activeSelf, s.hudPanel.activeSelf));
+		Assert.Equal(music == 0, s.audio.isPlaying && s.audio.clip.name == "finish" && s.audio.loop);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void FinishPanelHidesTheWatchedRewardAndOpensTheNextLevel()
+	{
+		var s = Race();
+		playerPrefsDegerleri.control.secilenLevel = 4;
+		s.screen.isFinish = true;
+		Host.Step();
+		Assert.True(s.rewarded.activeSelf);
+		s.screen.openRewardedAds();
+		Host.Step();
+		Assert.False(s.rewarded.activeSelf);
+		s.screen.openNextLevel();
+		Host.Step();
+		Assert.Equal((false, true), (s.finishPanel.activeSelf, s.loading.activeSelf));
+		Host.Step(2);
+		Assert.Equal("lvl4", SceneManager.GetActiveScene().name);
+		Assert.NotSame(s, LevelScene.Current);
+		Assert.Equal(0, playerPrefsDegerleri.control.raceControl);
+		NoExceptions();
+	}
+
+	[Theory]
+	[InlineData(0)]
+	[InlineData(1)]
+	public void PauseFreezesAndMutesAndResumeRestoresTheVolumeOnlyWithSoundOn(int sound)
+	{
+		var s = LevelScene.Load(sound: sound);
+		Host.Run(7f);
+		s.pause.Pausebutton();
+		float time = s.clock.zaman;
+		Host.Run(1f);
+		Assert.Equal((0f, 0f, true, time), (Time.timeScale, AudioListener.volume, s.pausePnl.activeSelf, s.clock.zaman));
+		s.pause.ResumeGame();
+		Host.Run(0.5f);
+		Assert.Equal((1f, sound == 0 ? 1f : 0f, false), (Time.timeScale, AudioListener.volume, s.pausePnl.activeSelf));
+		Assert.True(s.clock.zaman > time);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void RestartReloadsTheLevelThenGoesThroughTheRaceStartPastReplayRestartCount()
+	{
+		var s = Race();
+		PlayerPrefs.SetInt("secilenLevel", 3);
+		playerPrefsDegerleri.control.secilenLevel = 3;
+		s.pause.replayRestartCount = 1;
+		s.pause.Pausebutton();
+		s.pause.restartGame();
+		Host.Step();
+		Assert.Equal(("lvl3", 1f, 1f), (SceneManager.GetActiveScene().name, Time.timeScale, AudioListener.volume));
+		s = LevelScene.Current;
+		Host.Step();
+		s.pause.restartGame();
+		Assert.Equal(1, playerPrefsDegerleri.control.raceControl);
+		Host.Step(3);
+		Assert.NotSame(s, LevelScene.Current);
+		Assert.Equal("lvl3", SceneManager.GetActiveScene().name);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void PauseMenuGoesToTheMainMenuReplaysOrBackToTheSingleRaceMenu()
+	{
+		var s = Race();
+		s.pause.Pausebutton();
+		s.pause.toMainMenu();
+		Host.Step();
+		Assert.Equal(("menu1", 1f), (SceneManager.GetActiveScene().name, Time.timeScale));
+		Assert.False(playerPrefsDegerleri.control.levelfinishToSingleRaceMenu);
+		SceneManager.LoadScene("lvl1");
+		Host.Step(2);
+		LevelScene.Current.pause.levelToSingleRaceMenu();
+		Host.Step();
+		Assert.Equal("menu1", SceneManager.GetActiveScene().name);
+		Assert.True(playerPrefsDegerleri.control.levelfinishToSingleRaceMenu);
+		SceneManager.LoadScene("lvl2");
+		Host.Step(2);
+		s = LevelScene.Current;
+		s.pause.levelSonuReplayLevel();
+		Host.Step(3);
+		Assert.NotSame(s, LevelScene.Current);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void FreeRidePausesResumesRestartsAndLeaves()
+	{
+		var s = LevelScene.Load("lvl_freeride2", sound: 1);
+		PlayerPrefs.SetInt("freeridelvl", 3);
+		Host.Step();
+		s.freePause.Pausebutton();
+		Assert.Equal((0f, 0f, true), (Time.timeScale, AudioListener.volume, s.pausePnl.activeSelf));
+		s.freePause.ResumeGame();
+		Assert.Equal((1f, 0f, false), (Time.timeScale, AudioListener.volume, s.pausePnl.activeSelf));
+		s.freePause.Pausebutton();
+		s.freePause.restartGame();
+		Host.Step();
+		Assert.Equal(("lvl_freeride3", 1f), (SceneManager.GetActiveScene().name, Time.timeScale));
+		s = LevelScene.Current;
+		Host.Step();
+		s.freePause.levelSonuReplayLevel();
+		Assert.Equal(1, playerPrefsDegerleri.control.raceControl);
+		s.freePause.Pausebutton();
+		s.freePause.toMainMenu();
+		Host.Step();
+		Assert.Equal(("menu1", 1f), (SceneManager.GetActiveScene().name, Time.timeScale));
+		SceneManager.LoadScene("lvl_freeride1");
+		Host.Step(2);
+		LevelScene.Current.freePause.levelToSingleRaceMenu();
+		Host.Step();
+		Assert.Equal("menu1", SceneManager.GetActiveScene().name);
+		Assert.True(playerPrefsDegerleri.control.levelfinishToSingleRaceMenu);
+		NoExceptions();
+	}
 }
