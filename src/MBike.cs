@@ -12,7 +12,7 @@ public class MBike : MonoBehaviour {
 	public float Vertical;
 
 	public float bikeSpeed;
-	public int CurrentGear;
+	public int CurrentGear = 1;
 	public float EngineRPM;
 	public float EngineRedline = 9000f;
 	public bool isRearWheelInAir;
