@@ -102,7 +102,7 @@ public class MenuScene
 		foreach (var m in typeof(UIManager).GetMethods(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly))
 			if (m.ReturnType == typeof(void) && m.GetParameters().Length == 0 && m.Name != "Start") s.Wire(s.ui, m.Name);
 
-		s.music = Add<AudioSource>("menuMusic").gameObject.AddComponent<genaralMenuInitialSetting>();
+		s.music = s.ui.MenuCam.gameObject.AddComponent<AudioSource>().gameObject.AddComponent<genaralMenuInitialSetting>(); // the music plays on the main camera
 		return s;
 	}
 

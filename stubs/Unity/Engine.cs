@@ -246,10 +246,16 @@ namespace UnityEngine
 			foreach (var mb in Behaviours()) if (mb.started) Call(mb, "OnGUI", null);
 			GUI.EndPass();
 			RunCoroutines(true);
-			foreach (var d in destroys.ToArray())
-				if (d.Key <= Time.time) { destroys.Remove(d); DestroyNow(d.Value); }
+			RunDestroys();
 			Input.EndFrame();
 			SceneManager.EndFrame();
+		}
+
+		/// <summary>Destroys what is due; also right after a scene load, so an object destroyed in Awake never starts.</summary>
+		internal static void RunDestroys()
+		{
+			foreach (var d in destroys.ToArray())
+				if (d.Key <= Time.time) { destroys.Remove(d); DestroyNow(d.Value); }
 		}
 
 		internal static void UnloadScene()
@@ -280,6 +286,7 @@ namespace UnityEngine
 			QualitySettings.level = 0;
 			Screen.width = 1600; Screen.height = 1000;
 			Random.Reseed();
+			SceneLoadSeconds = 0f;
 			SceneManager.Reset();
 			PlayFab.PlayFabClientAPI.HostReset();
 			PhotonNetwork.HostReset();
@@ -304,6 +311,8 @@ namespace UnityEngine
 		public static void AddResource(string path, Object asset) { Resources.assets[path] = asset; }
 		/// <summary>A click at a screen point (GUI coordinates) for the next OnGUI pass.</summary>
 		public static void Click(float x, float y) { GUI.Click(new Vector2(x, y)); }
+		/// <summary>How long (unscaled seconds) an async scene load takes before it can be activated; 0 = the frame it is asked.</summary>
+		public static float SceneLoadSeconds;
 		/// <summary>Scene names in build order, for Application.loadedLevel.</summary>
 		public static readonly List<string> BuildScenes = new List<string>();
 		/// <summary>What Debug wrote, in order.</summary>

@@ -136,6 +136,7 @@ namespace UnityEngine
 	public class AsyncOperation : YieldInstruction
 	{
 		internal string scene;
+		internal float readyAt;
 		bool allow = true;
 		public bool isDone { get; internal set; }
 		public float progress { get { return isDone ? 1f : 0.9f; } }
@@ -185,20 +186,21 @@ namespace UnityEngine.SceneManagement
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{
-			var op = new AsyncOperation { scene = sceneName };
+			var op = new AsyncOperation { scene = sceneName, readyAt = Time.realtimeSinceStartup + Host.SceneLoadSeconds };
 			Queue(op);
 			return op;
 		}
 		internal static void Queue(AsyncOperation op) { if (!pending.Contains(op)) pending.Add(op); }
 		internal static void EndFrame()
 		{
-			var op = pending.FirstOrDefault(p => p.allowSceneActivation);
+			var op = pending.FirstOrDefault(p => p.allowSceneActivation && p.readyAt <= Time.realtimeSinceStartup);
 			if (op == null) return;
 			pending.Clear();
 			Engine.UnloadScene();
 			active = op.scene.Substring(op.scene.LastIndexOf('/') + 1);
 			op.isDone = true;
 			sceneLoaded?.Invoke(GetActiveScene(), LoadSceneMode.Single);
+			Engine.RunDestroys();
 		}
 	}
 }
