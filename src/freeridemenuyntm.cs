@@ -66,10 +66,10 @@ public class freeridemenuyntm : MonoBehaviour {
 		freeridelvlnumber=3;
 		freeridelvlbilgilendirme.SetActive(true);
 		freeracepnl.SetActive(true);
-		freeridelvltext1.text=" Free Ride Level2 Txt1";
-		freeridelvltext2.text=" Free Ride Level2 Txt2";
-		freeridelvltext3.text=" Free Ride Level2 Txt3";
-		freeridelvltext4.text=" Free Ride Level2 Txt4";
+		freeridelvltext1.text=" Free Ride Level3 Txt1";
+		freeridelvltext2.text=" Free Ride Level3 Txt2";
+		freeridelvltext3.text=" Free Ride Level3 Txt3";
+		freeridelvltext4.text=" Free Ride Level3 Txt4";
 	}
 
 	public void freeRideLvl4Button()
@@ -77,10 +77,10 @@ public class freeridemenuyntm : MonoBehaviour {
 		freeridelvlnumber=4;
 		freeridelvlbilgilendirme.SetActive(true);
 		freeracepnl.SetActive(true);
-		freeridelvltext1.text=" Free Ride Level2 Txt1";
-		freeridelvltext2.text=" Free Ride Level2 Txt2";
-		freeridelvltext3.text=" Free Ride Level2 Txt3";
-		freeridelvltext4.text=" Free Ride Level2 Txt4";
+		freeridelvltext1.text=" Free Ride Level4 Txt1";
+		freeridelvltext2.text=" Free Ride Level4 Txt2";
+		freeridelvltext3.text=" Free Ride Level4 Txt3";
+		freeridelvltext4.text=" Free Ride Level4 Txt4";
 	}
 
 

@@ -57,7 +57,7 @@ public class gamecontrol : MonoBehaviour {
         {
         BinaryFormatter bf = new BinaryFormatter();
         bf.Binder = new PlayerCoinDataBinder();
-        FileStream file = File.Open(Application.persistentDataPath + "/norviza.dat", FileMode.Open);
+        using FileStream file = File.Open(Application.persistentDataPath + "/norviza.dat", FileMode.Open); // closed also when the binder refuses the file
 
         PlayerCoinData data = (PlayerCoinData)bf.Deserialize(file);
         file.Close();

@@ -414,7 +414,7 @@ public class playerPrefsDegerleri : MonoBehaviour
 		{
 			BinaryFormatter bf = new BinaryFormatter();
 			bf.Binder = new MotorCrossPlayerCoinDataBinder();
-			FileStream file = File.Open(Application.persistentDataPath + "/motorcrossplayerdata.dat", FileMode.Open);
+			using FileStream file = File.Open(Application.persistentDataPath + "/motorcrossplayerdata.dat", FileMode.Open); // closed also when the binder refuses the file
 
 
 
