@@ -9,7 +9,7 @@ using System.Xml.Serialization;
 /// data from filling it.
 /// </summary>
 [Serializable]
-internal class liderboardText
+public class liderboardText
 {
     /// <summary>
     /// Entries run 1 to 10 per level and levels 1 to 20, always in this exact naming. Adding an

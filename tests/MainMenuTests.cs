@@ -100,8 +100,9 @@ public class MainMenuTests : EngineTest
 			using (var file = File.Create(Path.Combine(Application.persistentDataPath, name)))
 				new BinaryFormatter().Serialize(file, new Intruder());
 		PlayerPrefs.SetInt("secilenLevel", 7);
+		int logged = Host.Log.Count;
 		var menu = Open();
-		Assert.Equal(2, Host.Log.Count(l => l.Contains("Unexpected type in save data: Intruder")));
+		Assert.Equal(2, Host.Log.Skip(logged).Count(l => l.Contains("Unexpected type in save data: Intruder")));
 		Assert.Equal(0, menu.prefs.coin);
 		Assert.Equal("0", menu.game.coinText.text);
 		Assert.Equal(1, menu.prefs.alinanMotor[0]);
@@ -139,13 +140,12 @@ public class MainMenuTests : EngineTest
 		Assert.Equal(32, ui.MenuCam.cullingMask);
 		menu.Click("exitButton");
 		Assert.True(Application.quitRequested);
-		Add<buttonClick>("buttonClick").onButtonClick("lvl_freeride2");
-		Host.Step();
-		Assert.Equal("lvl_freeride2", SceneManager.GetActiveScene().name);
-		ui = Open().ui;
 		ui.onButtonClick("motomp");
 		Host.Step();
 		Assert.Equal("motomp", SceneManager.GetActiveScene().name);
+		Add<buttonClick>("buttonClick").onButtonClick("lvl_freeride2");
+		Host.Step();
+		Assert.Equal("lvl_freeride2", SceneManager.GetActiveScene().name);
 	}
 
 	[Fact]

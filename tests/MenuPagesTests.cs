@@ -97,6 +97,11 @@ public class MenuPagesTests : EngineTest
 	[Fact]
 	public void SingleRaceMenuShowsPagesLevelsLeaderboardsAndStars()
 	{
+		var board = Open().signIn;
+		for (int i = 0; i < 10; i++) board.leaderBoardTxt[20 + i] = (i + 1) + " rider" + i;
+		board.leaderBoardSureTxt[20] = "01:02";
+		board.SaveLiderBoard();
+		Host.Reset(Application.persistentDataPath);
 		PlayerPrefs.SetInt("liderboardlevel3", 1);
 		singleMenu_yonetim m = null;
 		var menu = Open(s => { playerPrefsDegerleri.control.levelStars[0] = 3; m = BuildSingleRace(s); });
@@ -104,8 +109,6 @@ public class MenuPagesTests : EngineTest
 		var stars = m.GetComponent<levelyildizyntm>();
 		Assert.Equal(new[] { 0, 1, 2 }, Active(stars.yildiz));
 		Assert.Equal(Enumerable.Range(3, 97), Active(stars.bosyildiz));
-		for (int i = 0; i < 10; i++) menu.signIn.leaderBoardTxt[20 + i] = (i + 1) + " rider" + i;
-		menu.signIn.leaderBoardSureTxt[20] = "01:02";
 
 		menu.Click("singleRaceButton");
 		m.singleRaceMenuEnable();
