@@ -16,7 +16,6 @@ namespace UnityEngine
 		public readonly List<AudioClip> oneShots = new List<AudioClip>();
 		public void Play() { isPlaying = true; }
 		public void Stop() { isPlaying = false; }
-		public void Pause() { isPlaying = false; }
 		public void PlayOneShot(AudioClip clip) { oneShots.Add(clip); }
 		public void PlayOneShot(AudioClip clip, float volumeScale) { oneShots.Add(clip); }
 	}
@@ -37,23 +36,18 @@ namespace UnityEngine
 
 	public class Light : Behaviour { public float intensity = 1f, range = 10f; public Color color = Color.white; }
 
-	public class TerrainData : Object { }
 	public class Terrain : Behaviour
 	{
 		public float detailObjectDensity = 1f, detailObjectDistance = 80f, treeDistance = 5000f, basemapDistance = 1000f, heightmapPixelError = 5f;
-		public TerrainData terrainData;
 	}
 
-	public class Material : Object { public Color color = Color.white; }
 	public class Renderer : Component
 	{
 		public bool enabled = true;
-		public Material material = new Material();
 		public Rendering.ShadowCastingMode shadowCastingMode = Rendering.ShadowCastingMode.On;
 		/// <summary>Nothing is rendered: the host part decides whether a renderer counts as seen.</summary>
 		public bool isVisible { get; set; }
 	}
-	public class MeshRenderer : Renderer { }
 	public class SkinnedMeshRenderer : Renderer { }
 
 	public enum AvatarIKGoal { LeftFoot, RightFoot, LeftHand, RightHand }
@@ -67,22 +61,16 @@ namespace UnityEngine
 		public void SetIKRotationWeight(AvatarIKGoal goal, float value) { }
 		public void SetLookAtPosition(Vector3 position) { }
 		public void SetLookAtWeight(float weight) { }
-		public void Play(string stateName) { }
-		public void SetBool(string name, bool value) { }
-		public void SetTrigger(string name) { }
 	}
-
-	public class Animation : Behaviour { public bool Play() { return true; } public bool Play(string name) { return true; } }
 
 	public class EllipsoidParticleEmitter : Component
 	{
 		public bool emit, enabled = true;
-		public float minEmission, maxEmission;
+		
 	}
 
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture { public Texture2D(int width, int height) { this.width = width; this.height = height; } }
-	public class Sprite : Object { }
 
 	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
@@ -90,7 +78,7 @@ namespace UnityEngine
 
 	public class Rigidbody : Component
 	{
-		public Vector3 velocity, angularVelocity, centerOfMass, inertiaTensor = Vector3.one;
+		public Vector3 velocity, angularVelocity;
 		public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
 		public bool isKinematic, useGravity = true, detectCollisions = true;
 		public RigidbodyInterpolation interpolation;
@@ -103,66 +91,43 @@ namespace UnityEngine
 			else if (mode == ForceMode.VelocityChange) velocity += force;
 		}
 		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
-		public void AddRelativeForce(Vector3 force, ForceMode mode = ForceMode.Force) { AddForce(transform.TransformDirection(force), mode); }
-		public void AddTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
-		public void AddRelativeTorque(Vector3 torque, ForceMode mode = ForceMode.Force) { }
-		public void Sleep() { velocity = angularVelocity = Vector3.zero; }
-		public void WakeUp() { }
-		public void MovePosition(Vector3 p) { position = p; }
-		public void MoveRotation(Quaternion r) { rotation = r; }
 	}
 
 	public class Collider : Component { public bool enabled = true, isTrigger; }
 	public class BoxCollider : Collider { }
-	public class SphereCollider : Collider { }
-	public class CapsuleCollider : Collider { }
-	public class MeshCollider : Collider { }
 
-	public struct WheelFrictionCurve { public float extremumSlip, extremumValue, asymptoteSlip, asymptoteValue, stiffness; }
-	public struct WheelHit { public Vector3 point, normal, forwardDir, sidewaysDir; public float force, forwardSlip, sidewaysSlip; public Collider collider; }
-	public struct JointSpring { public float spring, damper, targetPosition; }
+	public struct WheelFrictionCurve { public float stiffness; }
+	public struct WheelHit { public Vector3 point, normal; }
 
 	public class WheelCollider : Collider
 	{
 		public float motorTorque, brakeTorque, steerAngle, radius = 0.5f, rpm, mass = 20f, suspensionDistance = 0.3f, wheelDampingRate = 0.25f;
 		public Vector3 center;
-		public JointSpring suspensionSpring;
 		public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { stiffness = 1f }, sidewaysFriction = new WheelFrictionCurve { stiffness = 1f };
 		/// <summary>The host part decides whether the wheel touches ground and where.</summary>
 		public bool grounded;
 		public WheelHit groundHit;
-		public bool isGrounded { get { return grounded; } }
 		public bool GetGroundHit(out WheelHit hit) { hit = grounded ? groundHit : default(WheelHit); return grounded; }
 	}
 
-	public struct SoftJointLimit { public float limit, bounciness, contactDistance; }
-	public struct SoftJointLimitSpring { public float spring, damper; }
-	public class Joint : Component { public Rigidbody connectedBody; public Vector3 axis, anchor; public bool enableCollision; public float breakForce = Mathf.Infinity; }
-	public class CharacterJoint : Joint
+	public struct SoftJointLimit { public float limit, bounciness; }
+	public class CharacterJoint : Component
 	{
-		public Vector3 swingAxis;
 		public SoftJointLimit lowTwistLimit, highTwistLimit, swing1Limit, swing2Limit;
 		public bool enableProjection;
 	}
-	public class HingeJoint : Joint { }
-	public class ConfigurableJoint : Joint { }
 
 	public struct RaycastHit { public Vector3 point, normal; public float distance; public Transform transform; public Collider collider; }
-	public struct LayerMask { public int value; public static implicit operator int(LayerMask m) { return m.value; } }
 
 	public static class Physics
 	{
-		public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { hit = default(RaycastHit); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { hit = default(RaycastHit); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask) { hit = default(RaycastHit); return false; }
-		public static bool Raycast(Ray ray, out RaycastHit hit, float maxDistance) { hit = default(RaycastHit); return false; }
 	}
-	public struct Ray { public Vector3 origin, direction; public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.normalized; } }
 
-	public struct Collision { public Collider collider; public GameObject gameObject; public Transform transform; public Vector3 relativeVelocity; }
 
 	public static class Gizmos
 	{

@@ -215,7 +215,6 @@ namespace UnityEngine
 
 		internal static void Frame(float dt)
 		{
-			Time.unscaledDeltaTime = dt;
 			Time.deltaTime = dt * Time.timeScale;
 			Time.time += Time.deltaTime;
 			Time.realtimeSinceStartup += dt;
@@ -274,7 +273,7 @@ namespace UnityEngine
 			foreach (var go in Engine.objects.ToArray()) Engine.DestroyNow(go);
 			Engine.objects.Clear();
 			Engine.fixedAccumulator = 0f;
-			Time.time = Time.deltaTime = Time.unscaledDeltaTime = Time.realtimeSinceStartup = 0f;
+			Time.time = Time.deltaTime = Time.realtimeSinceStartup = 0f;
 			Time.timeScale = 1f; Time.frameCount = 0;
 			Application.persistentDataPath = dataPath ?? Directory.CreateTempSubdirectory("game").FullName;
 			Application.quitRequested = false;

@@ -6,23 +6,13 @@ using UnityEngine.Events;
 namespace UnityEngine.Events
 {
 	public delegate void UnityAction();
-	public delegate void UnityAction<T>(T arg);
 
 	public class UnityEvent
 	{
 		readonly List<UnityAction> listeners = new List<UnityAction>();
 		public void AddListener(UnityAction call) { listeners.Add(call); }
-		public void RemoveListener(UnityAction call) { listeners.Remove(call); }
 		public void RemoveAllListeners() { listeners.Clear(); }
 		public void Invoke() { foreach (var l in listeners.ToArray()) l(); }
-	}
-
-	public class UnityEvent<T>
-	{
-		readonly List<UnityAction<T>> listeners = new List<UnityAction<T>>();
-		public void AddListener(UnityAction<T> call) { listeners.Add(call); }
-		public void RemoveAllListeners() { listeners.Clear(); }
-		public void Invoke(T arg) { foreach (var l in listeners.ToArray()) l(arg); }
 	}
 }
 
@@ -40,18 +30,13 @@ namespace UnityEngine.UI
 	{
 		public string text = "";
 		public int fontSize = 14;
-		public Font font;
 	}
 
 	public class Image : Graphic
 	{
-		public Sprite sprite;
-		public float fillAmount = 1f;
 	}
 
-	public class RawImage : Graphic { public Texture texture; }
-
-	public class Selectable : UIBehaviour { public bool interactable = true; }
+	public class Selectable : UIBehaviour { }
 
 	public class Button : Selectable
 	{
@@ -61,18 +46,8 @@ namespace UnityEngine.UI
 
 	public class Slider : Selectable
 	{
-		public class SliderEvent : UnityEvent<float> { }
-		public float minValue, maxValue = 1f;
-		float current;
-		public SliderEvent onValueChanged = new SliderEvent();
-		public float value
-		{
-			get { return current; }
-			set { float v = Mathf.Clamp(value, minValue, maxValue); if (v != current) { current = v; onValueChanged.Invoke(v); } }
-		}
+		public float value;
 	}
-
-	public class Toggle : Selectable { public bool isOn; }
 
 	public class InputField : Selectable
 	{
@@ -84,9 +59,4 @@ namespace UnityEngine.UI
 			set { current = value ?? ""; if (textComponent != null) textComponent.text = current; }
 		}
 	}
-}
-
-namespace UnityEngine
-{
-	public class Font : Object { }
 }
