@@ -11,17 +11,6 @@ using Xunit;
 
 public class AccountTests : EngineTest
 {
-	readonly int logStart = Host.Log.Count;
-
-	static MenuScene Start()
-	{
-		MenuScene menu = null;
-		SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "menu1") menu = MenuScene.Build(); };
-		SceneManager.LoadScene("leveller_son/menu1");
-		Host.Run(0.5f);
-		return menu;
-	}
-
 	/// <summary>Another player on the service (registering signs the service in as them, not the game).</summary>
 	static void Account(string user, string password, string display = null, Dictionary<string, string> data = null, params (string stat, int value)[] stats)
 	{
@@ -57,12 +46,11 @@ public class AccountTests : EngineTest
 		Host.Step(3);
 	}
 
-	void NoExceptions() { Assert.DoesNotContain(Host.Log.Skip(logStart), l => l.StartsWith("Exception:")); }
 
 	[Fact]
 	public void RegisterSignsInSavesTheCredentialsNamesThePlayerAndClosesTheCanvas()
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		Assert.Equal(1, PlayerPrefs.GetInt("playfablogin"));
 		Assert.Equal("rider42", menu.prefs.playerName);
@@ -80,7 +68,7 @@ public class AccountTests : EngineTest
 	[InlineData("ri", "pass1234", "Username is invalid (3-24 characters).")]
 	public void RegisterShowsWhyItRefusedAndStaysSignedOut(string user, string password, string message)
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, user, password);
 		Assert.Equal(message, menu.signIn.registermenu_warning.text);
 		Assert.Equal(0, PlayerPrefs.GetInt("playfablogin"));
@@ -91,7 +79,7 @@ public class AccountTests : EngineTest
 	public void ATakenNameShowsItsMessageAndSignsInWithIt()
 	{
 		Account("rider42", "pass1234");
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		Assert.Equal("That username is already taken.", menu.signIn.registermenu_warning.text);
 		Assert.Equal(1, PlayerPrefs.GetInt("playfablogin"));
@@ -102,7 +90,7 @@ public class AccountTests : EngineTest
 	public void DefaultLoginSignsInAndItsSavedCredentialsSignInAgainAtTheNextStart()
 	{
 		Account("genericuser", "genericpass");
-		var menu = Start();
+		var menu = MenuParts.Open();
 		menu.signIn.playfabDefaultUserLogin();
 		Host.Step(2);
 		Assert.Equal(1, PlayerPrefs.GetInt("playfablogin"));
@@ -110,7 +98,7 @@ public class AccountTests : EngineTest
 
 		Host.Reset(Application.persistentDataPath);
 		Account("genericuser", "genericpass");
-		menu = Start();
+		menu = MenuParts.Open();
 		Assert.Equal(1, PlayerPrefs.GetInt("playfablogin"));
 		Assert.Equal("genericuser", menu.prefs.playerName);
 		Assert.False(menu.signIn.register_login_canvas.activeSelf);
@@ -123,7 +111,7 @@ public class AccountTests : EngineTest
 	[Fact]
 	public void AFailedLoginClearsTheLoginStateForGood()
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		menu.signIn.playfabDefaultUserLogin();
 		Host.Step(2);
@@ -133,7 +121,7 @@ public class AccountTests : EngineTest
 
 		Host.Reset(Application.persistentDataPath);
 		Account("genericuser", "genericpass");
-		menu = Start();
+		menu = MenuParts.Open();
 		Assert.Equal(0, PlayerPrefs.GetInt("playfablogin"));
 	}
 
@@ -145,7 +133,7 @@ public class AccountTests : EngineTest
 	[InlineData(PlayFabErrorCode.NotAuthenticated, null, "Unknown Error.")]
 	public void ALoginErrorPicksItsMessage(PlayFabErrorCode code, string field, string message)
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		var details = field == null ? null : new Dictionary<string, List<string>> { { field, new List<string>() } };
 		menu.signIn.loginOnPlayFabError(new PlayFabError { Error = code, ErrorDetails = details });
 		Assert.Equal(message, LoginMessage(menu));
@@ -156,7 +144,7 @@ public class AccountTests : EngineTest
 	{
 		Account("genericuser", "genericpass", data: new Dictionary<string, string>
 			{ { "coin", "900" }, { "noads", "1" }, { "motor3", "1" }, { "adam2", "1" }, { "levelpaket2", "1" } });
-		var menu = Start();
+		var menu = MenuParts.Open();
 		menu.prefs.alinanMotor[4] = menu.prefs.alinanAdam[5] = menu.prefs.levelpacket[2] = 1;
 		menu.signIn.playfabDefaultUserLogin();
 		Host.Step(4);
@@ -167,7 +155,7 @@ public class AccountTests : EngineTest
 		Assert.Equal("900", CloudData()["coin"]);
 
 		Host.Reset(Application.persistentDataPath);
-		menu = Start();
+		menu = MenuParts.Open();
 		Assert.Equal((900, 1, 1), (menu.prefs.coin, menu.prefs.alinanMotor[2], menu.prefs.alinanMotor[4]));
 		NoExceptions();
 	}
@@ -176,7 +164,7 @@ public class AccountTests : EngineTest
 	public void NothingGoesToTheCloudWhileTheGameIsSignedOut()
 	{
 		Account("other", "secret1");
-		var menu = Start();
+		var menu = MenuParts.Open();
 		var s = menu.signIn;
 		s.SendUserCoinData(500); s.SendUserNoAdsData(); s.SendUserLevelPacketData(3); s.SendUserMotorData(4); s.SendUserDriverData(5);
 		s.UpdateADsDataStatistic();
@@ -210,7 +198,7 @@ public class AccountTests : EngineTest
 	{
 		for (int i = 1; i <= 11; i++) Account("player" + i, "secret1", "Rider" + i, null, ("level1", -(6000 + 111 * i)));
 		Account("quinn", "secret1", "Quinn", null, ("level20", -4321));
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		var single = SingleMenu();
 		Host.Run(8.5f, 0.1f);
@@ -223,7 +211,7 @@ public class AccountTests : EngineTest
 		Host.Run(44f, 0.1f);
 
 		Host.Reset(Application.persistentDataPath);
-		menu = Start();
+		menu = MenuParts.Open();
 		Assert.Equal(("1 Rider1", "01:01:11"), (menu.signIn.leaderBoardTxt[0], menu.signIn.leaderBoardSureTxt[0]));
 		Assert.Equal(("10 Rider10", "1 Quinn"), (menu.signIn.leaderBoardTxt[9], menu.signIn.leaderBoardTxt[190]));
 		NoExceptions();
@@ -233,7 +221,7 @@ public class AccountTests : EngineTest
 	public void BestTimeGoesNegatedToItsLevelBoardAndTheBestTimeBoardSetsTheAdsFlag()
 	{
 		Account("admin", "secret1", null, null, ("BestTime", 1));
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		menu.prefs.UpdatePlayerLevelBestTimeStatistics(4, 6543);
 		menu.signIn.UpdateADsDataStatistic();
@@ -252,7 +240,7 @@ public class AccountTests : EngineTest
 		Account("bbb", "secret1", null, null, ("level1", 300));
 		Account("ccc", "secret1", "Cem", null, ("level1", 100));
 		Account("ddd", "secret1", "Dan", null, ("level1", 50));
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		var board = MenuScene.Add<PlayFabLeaderBoard>("PlayFabLeaderBoard");
 		board.birinci = MenuScene.Add<Text>("birinci");
@@ -269,7 +257,7 @@ public class AccountTests : EngineTest
 	[Fact]
 	public void CoinsGoToTheCloudAndComeBackIntoTheText()
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		var manager = MenuScene.Add<gamamanager>("gamamanager");
 		manager.playfabText = MenuScene.Add<Text>("playfabText");
@@ -286,7 +274,7 @@ public class AccountTests : EngineTest
 	[Fact]
 	public void SetPlayfabUsernameNamesThePlayerAfterTheLocalUser()
 	{
-		var menu = Start();
+		var menu = MenuParts.Open();
 		Register(menu, "rider42", "pass1234");
 		menu.signIn.setPlayfabUsername();
 		menu.prefs.UpdatePlayerLevelBestTimeStatistics(1, 6543);

@@ -12,18 +12,7 @@ using Xunit;
 
 public class AdsAndShopTests : EngineTest, IDisposable
 {
-	readonly int logStart;
-	public AdsAndShopTests() { logStart = Host.Log.Count; } // after the engine's reset
-	public void Dispose() { Assert.DoesNotContain(Host.Log.Skip(logStart), l => l.StartsWith("Exception:")); }
-
-	static MenuScene StartMenu()
-	{
-		MenuScene menu = null;
-		SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "menu1") menu = MenuScene.Build(); };
-		SceneManager.LoadScene("leveller_son/menu1");
-		Host.Run(0.5f);
-		return menu;
-	}
+	public void Dispose() { NoExceptions(); }
 
 	/// <summary>A script with each GameObject / Text it names made for it (objects with a RectTransform, as UI ones).</summary>
 	static T Build<T>() where T : MonoBehaviour
@@ -39,12 +28,12 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	static void Paid(string id) { purchaserv0.Instance.ProcessPurchase(new PurchaseEventArgs(new Product(id, ProductType.Consumable))); }
 
 	IEnumerable<string> FailedPurchases() =>
-		Host.Log.Skip(logStart).Where(l => l.StartsWith("OnPurchaseFailed: ")).Select(l => l.Split(' ', ',')[1]);
+		Host.Log.Where(l => l.StartsWith("OnPurchaseFailed: ")).Select(l => l.Split(' ', ',')[1]);
 
 	[Fact]
 	public void ShopButtonsReachTheStoreAndAnUnpaidPurchaseGrantsNothing()
 	{
-		var menu = StartMenu();
+		var menu = MenuParts.Open();
 		int coins = menu.prefs.coin;
 		foreach (var b in new[] { "Buy10000CoinBtn", "Buy5000CoinBtn", "Buy4000CoinBtn", "Buy2000CoinBtn", "Buy1000CoinBtn", "Buy500CoinBtn", "Buy100CoinBtn", "BuyNoAdsBtn" })
 			menu.Click(b);
@@ -63,7 +52,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void APaidPurchaseGrantsWhatItNamesSavesAndReportsIt()
 	{
-		var menu = StartMenu();
+		var menu = MenuParts.Open();
 		int coins = menu.prefs.coin;
 		foreach (var (id, key, value) in new[] { ("coin2000", "coin", (coins + 2000).ToString()), ("noads", "noads", "1"), ("levelpacket4", "levelpaket4", "1") })
 		{
@@ -76,7 +65,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 			Host.Step();
 			Assert.Equal(value, data[key].Value);
 			Host.Reset(Application.persistentDataPath);
-			menu = StartMenu();
+			menu = MenuParts.Open();
 		}
 		Assert.Equal(coins + 2000, menu.prefs.coin);
 		Assert.Equal(1, menu.prefs.noads);
@@ -98,7 +87,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void AnInterstitialIsShownBeforeALevel()
 	{
-		StartMenu();
+		MenuParts.Open();
 		Assert.True(LevelStart<levelBaslamaScriptv1>(0, false, 0));
 		Assert.True(LevelStart<nextlevelbaslama>(0, false, 0));
 	}
@@ -106,7 +95,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void NoInterstitialWithNoAdsNorAfterARewardedVideoUnlessPlayFabAllowsIt()
 	{
-		StartMenu();
+		MenuParts.Open();
 		foreach (var start in new Func<int, bool, int, bool>[] { LevelStart<levelBaslamaScriptv1>, LevelStart<nextlevelbaslama> })
 		{
 			Assert.False(start(1, false, 1));
@@ -126,7 +115,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void RewardedVideoAtMultiplayerFreeRideAndTheFinishPanel()
 	{
-		var menu = StartMenu();
+		var menu = MenuParts.Open();
 		var p = menu.prefs;
 		menu.Click("multiplayerButton");
 		Assert.True(p.isRewardedWatch);
@@ -153,7 +142,7 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void NoAdsSkipsTheRewardedVideoAtMultiplayerAndFreeRide()
 	{
-		var menu = StartMenu();
+		var menu = MenuParts.Open();
 		menu.prefs.noads = 1;
 		menu.Click("multiplayerButton");
 		Host.Step();
@@ -165,11 +154,11 @@ public class AdsAndShopTests : EngineTest, IDisposable
 	[Fact]
 	public void CoinArtirAddsAHundredCoinsToGamecontrolAndSavesThem()
 	{
-		var menu = StartMenu();
+		var menu = MenuParts.Open();
 		menu.game.coin = 40;
 		MenuScene.Add<gamamanager>("gamamanager").coinArtir();
 		Assert.Equal(140, menu.game.coin);
 		Host.Reset(Application.persistentDataPath);
-		Assert.Equal("140", StartMenu().game.coinText.text);
+		Assert.Equal("140", MenuParts.Open().game.coinText.text);
 	}
 }

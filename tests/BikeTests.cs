@@ -37,7 +37,7 @@ public class BikeTests : EngineTest
 		Host.SetKey(KeyCode.Alpha2, true);
 		Host.Step(3);
 		Assert.Equal((300f, 0f), (b.coll_rearWheel.motorTorque, b.coll_rearWheel.brakeTorque));
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -50,7 +50,7 @@ public class BikeTests : EngineTest
 		Assert.Equal(steer * 30f, b.coll_frontWheel.steerAngle, 3);
 		Assert.Equal(0.9f * 300f, b.coll_rearWheel.motorTorque, 2);
 		Assert.Equal((new Vector3(0, 0, 10), new Vector3(0, 0, 20), 1), (b.reSpawnPoint, b.reSpawnDirection, b.reSpanwPointIndex));
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -75,7 +75,7 @@ public class BikeTests : EngineTest
 		b.gameObject.SendMessage("OnTriggerExit", sector);
 		Host.Step(4);
 		Assert.Equal(270f, b.coll_rearWheel.motorTorque, 2);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -98,7 +98,7 @@ public class BikeTests : EngineTest
 		Assert.True(hip.isKinematic);
 		Assert.Equal((new Vector3(0, 0, 40), Vector3.zero), (b.transform.position, b.GetComponent<Rigidbody>().velocity));
 		Assert.Single(b.GetComponent<AudioSource>().oneShots, c => c.name == "crash");
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -127,7 +127,7 @@ public class BikeTests : EngineTest
 		Hit(b, Zone(20));
 		Host.Step();
 		Assert.False(b.crashed || b.restartBike);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -159,7 +159,7 @@ public class BikeTests : EngineTest
 		Assert.Equal(3, cam.index);
 		Host.Run(3.5f);
 		Assert.Equal(1, cam.index);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -186,7 +186,7 @@ public class BikeTests : EngineTest
 		Assert.Equal(0, cam.index);
 		Host.Run(2f);
 		Assert.Equal(point0, go.transform.position);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -229,7 +229,7 @@ public class BikeTests : EngineTest
 		b.coll_rearWheel.grounded = true;
 		Host.Step(4);
 		Assert.True(emitter.emit);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 
 	[Fact]
@@ -253,6 +253,6 @@ public class BikeTests : EngineTest
 		Assert.Equal(10, h.durum);
 		Assert.Equal(Quaternion.identity, h.transform.localRotation);
 		Assert.Equal(0.3f, h.IK_leftFootTarget.localPosition.y, 3);
-		LevelTests.NoExceptions();
+		NoExceptions();
 	}
 }

@@ -8,4 +8,7 @@ using Xunit;
 public abstract class EngineTest
 {
 	protected EngineTest() { Host.Reset(); }
+
+	/// <summary>A script's exception is logged, not thrown, as in Unity: none may have come.</summary>
+	protected static void NoExceptions() { Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception:")); }
 }

@@ -7,7 +7,6 @@ using Xunit;
 
 public class LevelTests : EngineTest
 {
-	internal static void NoExceptions() { Assert.DoesNotContain(Host.Log, l => l.Contains("Exception:")); }
 
 	internal static LevelScene Race(string level = "lvl1")
 	{

@@ -9,9 +9,6 @@ using S = MultiplayerScenes;
 
 public class MultiplayerTests : EngineTest
 {
-	public MultiplayerTests() { Host.Log.Clear(); }
-
-	static void NoExceptions() { Assert.DoesNotContain(Host.Log, l => l.Contains("Exception:")); }
 
 	static S Menu()
 	{

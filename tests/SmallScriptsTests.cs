@@ -11,7 +11,6 @@ public class SmallScriptsTests : EngineTest
 	{
 		Assert.True((expected - actual).magnitude < tolerance, "expected " + expected + ", was " + actual);
 	}
-	void NoExceptions() { Assert.DoesNotContain(Host.Log, l => l.StartsWith("Exception:")); }
 
 	[Fact]
 	public void GetActiveIsFalseWhenTheObjectOrAParentIsInactive()
