@@ -173,8 +173,7 @@ namespace UnityEngine.SceneManagement
 		public static event Action<Scene, LoadSceneMode> sceneLoaded;
 		internal static void Reset() { active = ""; pending.Clear(); sceneLoaded = null; }
 		public static Scene GetActiveScene() { return new Scene { name = active }; }
-		public static void LoadScene(string sceneName) { LoadScene(sceneName, LoadSceneMode.Single); }
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Queue(new AsyncOperation { scene = sceneName }); }
+		public static void LoadScene(string sceneName) { Queue(new AsyncOperation { scene = sceneName }); }
 		public static AsyncOperation LoadSceneAsync(string sceneName) { return LoadSceneAsync(sceneName, LoadSceneMode.Single); }
 		public static AsyncOperation LoadSceneAsync(string sceneName, LoadSceneMode mode)
 		{
