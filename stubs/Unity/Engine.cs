@@ -267,7 +267,7 @@ namespace UnityEngine
 	/// <summary>The host's part: what Unity hides and the tests and the example drive.</summary>
 	public static class Host
 	{
-		/// <summary>Starts again from an empty engine, with a fresh persistent data folder (or the one given).</summary>
+		/// <summary>Starts again from an empty engine, with a fresh persistent data folder (or the one given, whose PlayerPrefs are read back).</summary>
 		public static void Reset(string dataPath = null)
 		{
 			foreach (var go in Engine.objects.ToArray()) Engine.DestroyNow(go);
@@ -278,7 +278,7 @@ namespace UnityEngine
 			Application.persistentDataPath = dataPath ?? Directory.CreateTempSubdirectory("game").FullName;
 			Application.quitRequested = false;
 			Application.systemLanguage = SystemLanguage.English;
-			PlayerPrefs.DeleteAll();
+			PlayerPrefs.Load();
 			Resources.assets.Clear();
 			Input.Reset();
 			AudioListener.volume = 1f;

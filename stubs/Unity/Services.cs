@@ -57,17 +57,53 @@ namespace UnityEngine
 		public static int loadedLevel { get { return Host.BuildScenes.IndexOf(SceneManager.GetActiveScene().name); } }
 	}
 
+	/// <summary>Kept, as on a device, in a file in the data folder: written when a value is set, read back when the host starts on that folder.</summary>
 	public static class PlayerPrefs
 	{
 		static readonly Dictionary<string, object> values = new Dictionary<string, object>();
+		static string file { get { return Path.Combine(Application.persistentDataPath, "playerprefs.dat"); } }
 		static T Get<T>(string key, T def) { return values.TryGetValue(key, out var v) && v is T t ? t : def; }
 		public static int GetInt(string key, int defaultValue = 0) { return Get(key, defaultValue); }
 		public static float GetFloat(string key, float defaultValue = 0f) { return Get(key, defaultValue); }
 		public static string GetString(string key, string defaultValue = "") { return Get(key, defaultValue); }
-		public static void SetInt(string key, int value) { values[key] = value; }
-		public static void SetFloat(string key, float value) { values[key] = value; }
-		public static void SetString(string key, string value) { values[key] = value; }
-		public static void DeleteAll() { values.Clear(); }
+		public static void SetInt(string key, int value) { Set(key, value); }
+		public static void SetFloat(string key, float value) { Set(key, value); }
+		public static void SetString(string key, string value) { Set(key, value); }
+		public static void DeleteAll() { values.Clear(); Save(); }
+		static void Set(string key, object value) { values[key] = value; Save(); }
+
+		static void Save()
+		{
+			using var w = new BinaryWriter(File.Create(file));
+			w.Write(values.Count);
+			foreach (var kv in values)
+			{
+				w.Write(kv.Key);
+				switch (kv.Value)
+				{
+					case int i: w.Write('i'); w.Write(i); break;
+					case float f: w.Write('f'); w.Write(f); break;
+					default: w.Write('s'); w.Write((string)kv.Value ?? ""); break;
+				}
+			}
+		}
+
+		internal static void Load()
+		{
+			values.Clear();
+			if (!File.Exists(file)) return;
+			using var r = new BinaryReader(File.OpenRead(file));
+			for (int n = r.ReadInt32(); n > 0; n--)
+			{
+				string key = r.ReadString();
+				switch (r.ReadChar())
+				{
+					case 'i': values[key] = r.ReadInt32(); break;
+					case 'f': values[key] = r.ReadSingle(); break;
+					default: values[key] = r.ReadString(); break;
+				}
+			}
+		}
 	}
 
 	public class TextAsset : Object
