@@ -68,8 +68,8 @@ public class Pause_freeride : MonoBehaviour {
 
 	}
 	public void levelSonuReplayLevel(){
-		PlayerPrefs.SetInt ("race", 1);
-		playerPrefsDegerleri.control.raceControl = 1;
+		PlayerPrefs.SetInt ("freerideRaceControl", 1);
+		playerPrefsDegerleri.control.freerideRaceControl = 1;
 		gameRestartSayac++;
 	}
 

@@ -199,6 +199,7 @@ public class LevelTests : EngineTest
 	{
 		var s = LevelScene.Load("lvl_freeride2", sound: 1);
 		PlayerPrefs.SetInt("freeridelvl", 3);
+		playerPrefsDegerleri.control.freerideSecilenLevel = 3; // as the free ride menu sets both
 		Host.Step();
 		s.freePause.Pausebutton();
 		Assert.Equal((0f, 0f, true), (Time.timeScale, AudioListener.volume, s.pausePnl.activeSelf));
@@ -211,11 +212,13 @@ public class LevelTests : EngineTest
 		s = LevelScene.Current;
 		Host.Step();
 		s.freePause.levelSonuReplayLevel();
-		Assert.Equal(1, playerPrefsDegerleri.control.raceControl);
+		SceneManager.sceneLoaded += (scene, mode) => { if (scene.name == "menu1") { MenuParts.BuildRaceStart(); MenuParts.BuildFreeRideStart(); } };
 		s.freePause.Pausebutton();
 		s.freePause.toMainMenu();
 		Host.Step();
 		Assert.Equal(("menu1", 1f), (SceneManager.GetActiveScene().name, Time.timeScale));
+		Host.Run(1f);
+		Assert.Equal("lvl_freeride3", SceneManager.GetActiveScene().name); // the replay starts the free ride level again
 		SceneManager.LoadScene("lvl_freeride1");
 		Host.Step(2);
 		LevelScene.Current.freePause.levelToSingleRaceMenu();

@@ -7,7 +7,7 @@ using PlayFab.ClientModels;
 
 namespace PlayFab
 {
-	public enum PlayFabErrorCode { InvalidParams, InvalidPassword, InvalidUsername, UsernameNotAvailable, AccountNotFound, AccountBanned, InvalidUsernameOrPassword, NotAuthenticated }
+	public enum PlayFabErrorCode { InvalidParams, InvalidPassword, InvalidUsername, UsernameNotAvailable, NameNotAvailable, AccountNotFound, AccountBanned, InvalidUsernameOrPassword, NotAuthenticated }
 
 	public class PlayFabError
 	{
@@ -101,8 +101,11 @@ namespace PlayFab
 
 		public static void UpdateUserTitleDisplayName(UpdateUserTitleDisplayNameRequest request, Action<UpdateUserTitleDisplayNameResult> resultCallback, Action<PlayFabError> errorCallback)
 		{
-			if (player != null) player.DisplayName = request.DisplayName;
-			Reply(new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName }, player == null ? NotSignedIn() : null, resultCallback, errorCallback);
+			// A title's display names are unique: a name that another account holds is refused, and the account keeps its own.
+			PlayFabError error = player == null ? NotSignedIn()
+				: accounts.Exists(a => a != player && a.DisplayName == request.DisplayName) ? Fail(PlayFabErrorCode.NameNotAvailable, "Name not available") : null;
+			if (error == null) player.DisplayName = request.DisplayName;
+			Reply(new UpdateUserTitleDisplayNameResult { DisplayName = request.DisplayName }, error, resultCallback, errorCallback);
 		}
 
 		public static void UpdateUserData(UpdateUserDataRequest request, Action<UpdateUserDataResult> resultCallback, Action<PlayFabError> errorCallback)

@@ -12,6 +12,7 @@ namespace ExitGames.Demos.DemoAnimator
         // A player back from a room he left (LobyManager.LeaveRoom) is still connected.
         void Start()
         {
+            PhotonNetwork.automaticallySyncScene = true; // the master's LoadLevel takes the room along
             if (PhotonNetwork.connected)
                 PhotonNetwork.JoinRandomRoom();
             else
