@@ -9,8 +9,8 @@ namespace UnityEngine
 	public class AudioSource : Behaviour
 	{
 		public AudioClip clip;
-		public bool loop, playOnAwake = true, mute;
-		public float volume = 1f, pitch = 1f, spatialBlend, minDistance = 1f, maxDistance = 500f;
+		public bool loop, playOnAwake = true;
+		public float volume = 1f, pitch = 1f, spatialBlend, minDistance = 1f;
 		public bool isPlaying { get; private set; }
 		/// <summary>The clips played one-shot, in order (the host part reads them).</summary>
 		public readonly List<AudioClip> oneShots = new List<AudioClip>();
@@ -23,7 +23,6 @@ namespace UnityEngine
 	public static class AudioListener
 	{
 		public static float volume = 1f;
-		public static bool pause;
 	}
 
 	public class Camera : Behaviour
@@ -34,16 +33,15 @@ namespace UnityEngine
 		public static Camera main { get { return GameObject.FindGameObjectWithTag("MainCamera")?.GetComponent<Camera>(); } }
 	}
 
-	public class Light : Behaviour { public float intensity = 1f, range = 10f; public Color color = Color.white; }
+	public class Light : Behaviour { public float intensity = 1f; }
 
 	public class Terrain : Behaviour
 	{
-		public float detailObjectDensity = 1f, detailObjectDistance = 80f, treeDistance = 5000f, basemapDistance = 1000f, heightmapPixelError = 5f;
+		public float detailObjectDensity = 1f, detailObjectDistance = 80f;
 	}
 
 	public class Renderer : Component
 	{
-		public bool enabled = true;
 		public Rendering.ShadowCastingMode shadowCastingMode = Rendering.ShadowCastingMode.On;
 		/// <summary>Nothing is rendered: the host part decides whether a renderer counts as seen.</summary>
 		public bool isVisible { get; set; }
@@ -65,26 +63,24 @@ namespace UnityEngine
 
 	public class EllipsoidParticleEmitter : Component
 	{
-		public bool emit, enabled = true;
+		public bool emit;
 		
 	}
 
 	public class Texture : Object { public int width, height; }
 	public class Texture2D : Texture { public Texture2D(int width, int height) { this.width = width; this.height = height; } }
 
-	public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
-	public enum RigidbodyInterpolation { None, Interpolate, Extrapolate }
-	public enum CollisionDetectionMode { Discrete, Continuous, ContinuousDynamic, ContinuousSpeculative }
+	public enum ForceMode { Force, Impulse, VelocityChange }
+	public enum RigidbodyInterpolation { None, Interpolate }
+	public enum CollisionDetectionMode { Discrete }
 
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity, angularVelocity;
-		public float mass = 1f, drag, angularDrag = 0.05f, maxAngularVelocity = 7f;
-		public bool isKinematic, useGravity = true, detectCollisions = true;
+		public float mass = 1f, drag, angularDrag = 0.05f;
+		public bool isKinematic, useGravity = true;
 		public RigidbodyInterpolation interpolation;
 		public CollisionDetectionMode collisionDetectionMode;
-		public Vector3 position { get { return transform.position; } set { transform.position = value; } }
-		public Quaternion rotation { get { return transform.rotation; } set { transform.rotation = value; } }
 		public void AddForce(Vector3 force, ForceMode mode = ForceMode.Force)
 		{
 			if (mode == ForceMode.Impulse) velocity += force / mass;
@@ -93,7 +89,7 @@ namespace UnityEngine
 		public void AddForce(float x, float y, float z, ForceMode mode = ForceMode.Force) { AddForce(new Vector3(x, y, z), mode); }
 	}
 
-	public class Collider : Component { public bool enabled = true, isTrigger; }
+	public class Collider : Component { }
 	public class BoxCollider : Collider { }
 
 	public struct WheelFrictionCurve { public float stiffness; }
@@ -101,8 +97,7 @@ namespace UnityEngine
 
 	public class WheelCollider : Collider
 	{
-		public float motorTorque, brakeTorque, steerAngle, radius = 0.5f, rpm, mass = 20f, suspensionDistance = 0.3f, wheelDampingRate = 0.25f;
-		public Vector3 center;
+		public float motorTorque, brakeTorque, steerAngle, radius = 0.5f, rpm;
 		public WheelFrictionCurve forwardFriction = new WheelFrictionCurve { stiffness = 1f }, sidewaysFriction = new WheelFrictionCurve { stiffness = 1f };
 		/// <summary>The host part decides whether the wheel touches ground and where.</summary>
 		public bool grounded;
@@ -117,13 +112,10 @@ namespace UnityEngine
 		public bool enableProjection;
 	}
 
-	public struct RaycastHit { public Vector3 point, normal; public float distance; public Transform transform; public Collider collider; }
+	public struct RaycastHit { public Vector3 point, normal; public float distance; }
 
 	public static class Physics
 	{
-		public static bool Raycast(Vector3 origin, Vector3 direction) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance) { return false; }
-		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit) { hit = default(RaycastHit); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance) { hit = default(RaycastHit); return false; }
 		public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hit, float maxDistance, int layerMask) { hit = default(RaycastHit); return false; }
 	}
@@ -143,5 +135,5 @@ namespace UnityEngine
 
 namespace UnityEngine.Rendering
 {
-	public enum ShadowCastingMode { Off, On, TwoSided, ShadowsOnly }
+	public enum ShadowCastingMode { On, ShadowsOnly }
 }

@@ -4,9 +4,9 @@
 using System.Collections.Generic;
 
 namespace UnityEngine {
-	public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
+	public enum ScaleMode { StretchToFill, ScaleAndCrop }
 
-	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
+	public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, LowerLeft }
 
 	public class GUIStyle {
 		public static GUIStyle none { get { return new GUIStyle (); } }

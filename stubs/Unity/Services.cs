@@ -19,7 +19,7 @@ namespace UnityEngine
 		public static float timeScale { get; set; } = 1f;
 	}
 
-	public enum KeyCode { None, Escape, Alpha2 }
+	public enum KeyCode { Escape, Alpha2 }
 
 	public static class Input
 	{
@@ -94,7 +94,6 @@ namespace UnityEngine
 		static void Write(string line) { Host.Log.Add(line); Console.WriteLine(line); }
 		public static void Log(object message) { Write(message?.ToString()); }
 		public static void LogWarning(object message) { Write("Warning: " + message); }
-		public static void LogError(object message) { Write("Error: " + message); }
 		public static void LogException(Exception exception) { Write("Exception: " + exception); }
 	}
 
@@ -104,7 +103,6 @@ namespace UnityEngine
 		internal static void Reseed() { rng = new System.Random(0); }
 		public static int Range(int min, int max) { return max <= min ? min : rng.Next(min, max); }
 		public static float Range(float min, float max) { return min + (float)rng.NextDouble() * (max - min); }
-		public static float value { get { return (float)rng.NextDouble(); } }
 	}
 
 	public static class QualitySettings
@@ -158,7 +156,7 @@ namespace UnityEngine.SocialPlatforms
 
 namespace UnityEngine.SceneManagement
 {
-	public enum LoadSceneMode { Single, Additive }
+	public enum LoadSceneMode { Single }
 
 	public struct Scene
 	{
