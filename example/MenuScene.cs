@@ -66,6 +66,7 @@ public class MenuScene
 		s.signIn.register_password = Field("register_password", canvas.transform);
 		s.signIn.login_username = Field("login_username", canvas.transform);
 		s.signIn.login_password = Field("login_password", canvas.transform);
+		s.signIn.register_password.contentType = s.signIn.login_password.contentType = InputField.ContentType.Password;
 		s.signIn.registermenu_warning = Add<Text>("registermenu_warning", canvas.transform);
 		s.signIn.loginmenu_warning = Add<Text>("loginmenu_warning", canvas.transform);
 		signGo.SetActive(true);

@@ -86,7 +86,7 @@ public class LiveTilesGroup : MonoBehaviour, ITilesGroup {
 	/// <param name="maxVerticalSize">Max vertical size.</param>
 	public virtual Rect DoTiles(Vector2 location, float maxVerticalSize) {
 		
-		int lineCount = (int)Math.Floor (maxVerticalSize / tileSize.y);
+		int lineCount = Math.Max (1, (int)Math.Floor (maxVerticalSize / tileSize.y));
 		
 		int totalLinesCount = 0;
 		for (int t = 0; t < Tiles.Count; t++) {
@@ -123,7 +123,7 @@ public class LiveTilesGroup : MonoBehaviour, ITilesGroup {
 			for (int i = 0; i < appBar.rightAppBarButtons.Length; i++) {
 				if (LiveTilesGUI.AppBarButton(new Context(Screen.width - DoBottomAppBarLeft - (appBar.rightAppBarButtons[i].Icon.width + DoBottomAppBarSpace) * (i + 1), DoBottomAppBarTop, appBar.rightAppBarButtons[i].Icon.height*5, appBar.rightAppBarButtons[i].Icon, appBar.rightAppBarButtons[i].Text))) {
 					buttonWasClicked = true;
-					OnAppBarButtonClick(new AppBarButtonClickEventArgs(this, Tiles[tileIndex], i));
+					OnAppBarButtonClick(new AppBarButtonClickEventArgs(this, Tiles[tileIndex], (appBar.leftAppBarButtons != null ? appBar.leftAppBarButtons.Length : 0) + i));
 					UnCheckToggle();
 				}
 			}

@@ -34,7 +34,9 @@ public class Mediator : MonoBehaviour {
 
 	void Mediator_AppBarButtonClick (object sender, AppBarButtonClickEventArgs e) {
 		Debug.Log("Mediator_AppBarButtonClick");
-		LiveTileMessageBox.Show (0, "Demonstration scene", e.TilesGroup.AppBar.leftAppBarButtons [e.AppBarButtonIndex].Text);
+		AppBar appBar = e.TilesGroup.AppBar;
+		int leftCount = appBar.leftAppBarButtons != null ? appBar.leftAppBarButtons.Length : 0;
+		LiveTileMessageBox.Show (0, "Demonstration scene", e.AppBarButtonIndex < leftCount ? appBar.leftAppBarButtons [e.AppBarButtonIndex].Text : appBar.rightAppBarButtons [e.AppBarButtonIndex - leftCount].Text);
 	}
 
 	void Mediator_LeftTitleButtonClick (object sender, TitleButtonClickEventArgs e) {

@@ -12,6 +12,7 @@ public class PlayFabLeaderBoard : MonoBehaviour
 	public UnityEngine.UI.Text ucuncu;
 	
 	Dictionary<string, uint> LeaderboardHighScores = new  Dictionary<string, uint>();
+	bool leaderboardRefreshed;
 	
 	void Start()
 	{
@@ -47,6 +48,8 @@ public class PlayFabLeaderBoard : MonoBehaviour
 				Debug.Log("PlayfabID" + eachEntry.PlayFabId + " " + eachEntry.StatValue);
 			} 
 		}
+		leaderboardRefreshed = true;
+		showLeaderBoard();
 	}
 	
 	void OnPlayFabError(PlayFabError error)
@@ -58,7 +61,8 @@ public class PlayFabLeaderBoard : MonoBehaviour
 	public void showLeaderBoard()
 	{
 		if (PlayerPrefs.GetInt ("playfablogin") == 1) {
-						refreshLeaderboard ();
+			if (!leaderboardRefreshed) refreshLeaderboard ();
+			leaderboardRefreshed = false;
 						uint inc = 0;
 			foreach (var item in LeaderboardHighScores) {
 				if(inc == 0)

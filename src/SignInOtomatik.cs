@@ -348,7 +348,7 @@ public class SignInOtomatik : MonoBehaviour {
     {
 
         registermenu_userNameField = register_username.textComponent.text;
-        registermenu_passwordField = register_password.textComponent.text;
+        registermenu_passwordField = register_password.text;
 
         registermenu_warning.text = "Loading...";
 
@@ -535,7 +535,7 @@ public class SignInOtomatik : MonoBehaviour {
         playerPrefsDegerleri.control.playfabLogin = 0;
         playerPrefsDegerleri.control.SavePlayerCoinData();
 
-        register_login_canvas.SetActive(false);
+        register_login_canvas.SetActive(true);
 
         if (error.Error == PlayFabErrorCode.InvalidParams && error.ErrorDetails.ContainsKey("Password"))
         {
@@ -562,6 +562,7 @@ public class SignInOtomatik : MonoBehaviour {
         {
             loginmenu_errorLabel = "Unknown Error.";
         }
+        loginmenu_warning.text = loginmenu_errorLabel;
 
         
     }
@@ -590,6 +591,9 @@ public class SignInOtomatik : MonoBehaviour {
     public void loginmenu_loginBtnFunction()
     {
         loginbtnBool = true;
+        loginmenu_userNameField = login_username.text;
+        loginmenu_passwordField = login_password.text;
+        manuelLogInwithPlayfabUser();
     }
 
    
@@ -611,11 +615,11 @@ public class SignInOtomatik : MonoBehaviour {
             PlayFabClientAPI.UpdateUserTitleDisplayName(request,
                 result =>
                 {
-                    tempDebugText.text = "Complete";
+                    if (tempDebugText != null) tempDebugText.text = "Complete";
                 },
                 error =>
                 {
-                    tempDebugText.text = "error";
+                    if (tempDebugText != null) tempDebugText.text = "error";
                 }
              );
            
@@ -1350,7 +1354,7 @@ public class SignInOtomatik : MonoBehaviour {
         int toplamsaniye;
         if (currentLevelTime < 300)
         {
-            toplamsaniye = currentLevelTime;
+            toplamsaniye = currentLevelTime / 100;
 
         }
         else
@@ -1523,7 +1527,7 @@ public class SignInOtomatik : MonoBehaviour {
             }, error => {
                 if (motorSayac[alinanMotor-2] < 2)
                 {
-                    SendUserMotorData(playerPrefsDegerleri.control.motorIndexMenu + 1);
+                    SendUserMotorData(alinanMotor);
                     motorSayac[alinanMotor - 2]++;
                 }
             });
@@ -1549,7 +1553,7 @@ public class SignInOtomatik : MonoBehaviour {
             }, error => {
                 if (adamSayac[alinanAdam - 2] < 2)
                 {
-                    SendUserDriverData(playerPrefsDegerleri.control.adamIndexMenu + 1);
+                    SendUserDriverData(alinanAdam);
                     adamSayac[alinanAdam - 2]++;
                 }
             });

@@ -17,7 +17,7 @@ public class controlSensivityMenu : MonoBehaviour
 
         snsvty0.GetComponent<AudioSource>().Play();
 
-        PlayerPrefs.SetInt("sens", 0);
+        PlayerPrefs.SetFloat("sens", 0);
     }
 
     public void snsvty1Btn()
@@ -28,7 +28,7 @@ public class controlSensivityMenu : MonoBehaviour
 
         snsvty1.GetComponent<AudioSource>().Play();
 
-        PlayerPrefs.SetInt("sens", 1);
+        PlayerPrefs.SetFloat("sens", 1);
     }
 
     public void snsvty2Btn()
@@ -40,12 +40,12 @@ public class controlSensivityMenu : MonoBehaviour
 
         snsvty2.GetComponent<AudioSource>().Play();
 
-        PlayerPrefs.SetInt("sens", 2);
+        PlayerPrefs.SetFloat("sens", 2);
     }
 
     void Start()
     {
-        switch (PlayerPrefs.GetInt("sens"))
+        switch ((int)PlayerPrefs.GetFloat("sens"))
         {
             case 0:
                 snsvty0.GetComponentInChildren<Text>().color = Color.white;

@@ -329,7 +329,7 @@ public class singleMenu_yonetim : MonoBehaviour
 			scaleX = Mathf.Lerp (scaleX, 1f, 30 * Time.deltaTime);
 			scaleY = Mathf.Lerp (scaleY, 1f, 30 * Time.deltaTime);
 			rect_coin.localScale = new Vector3 (scaleX, scaleY, 1);
-		} else if (timerCoin > 1f && timerCoin < 1.2f) {
+		} else if (timerCoin > 1f) {
 			isCoinUyari = false;
 			timerCoin = 0; 
 		}
@@ -350,7 +350,7 @@ public class singleMenu_yonetim : MonoBehaviour
 			scaleX = Mathf.Lerp (scaleX, 1f, 30 * Time.deltaTime);
 			scaleY = Mathf.Lerp (scaleY, 1f, 30 * Time.deltaTime);
 			rect_star.localScale = new Vector3 (scaleX, scaleY, 1);
-		} else if (timerStar > 1f && timerStar < 1.2f) {
+		} else if (timerStar > 1f) {
 			isStarUyari = false;
 			timerStar = 0; 
 		}

@@ -105,6 +105,21 @@ public class AccountTests : EngineTest
 		NoExceptions();
 	}
 
+	[Fact]
+	public void TheLoginButtonSignsInWithTheTypedNameAndPassword()
+	{
+		Account("rider42", "pass1234");
+		var menu = MenuParts.Open();
+		menu.signIn.login_username.text = "rider42";
+		menu.signIn.login_password.text = "pass1234";
+		menu.signIn.loginmenu_loginBtnFunction();
+		Host.Step(2);
+		Assert.Equal(1, PlayerPrefs.GetInt("playfablogin"));
+		Assert.Equal("rider42", menu.prefs.playerName);
+		Assert.False(menu.signIn.register_login_canvas.activeSelf);
+		NoExceptions();
+	}
+
 	static string LoginMessage(MenuScene menu) =>
 		(string)typeof(SignInOtomatik).GetField("loginmenu_errorLabel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(menu.signIn);
 
@@ -248,7 +263,6 @@ public class AccountTests : EngineTest
 		board.ucuncu = MenuScene.Add<Text>("ucuncu");
 		board.showLeaderBoard();
 		Host.Step();
-		board.showLeaderBoard();
 		Assert.Equal("1 Ann 500", board.birinci.text);
 		Assert.Equal("2 " + Board("level1")[1].PlayFabId + " 300", board.ikinci.text);
 		Assert.Equal("3 Cem 100", board.ucuncu.text);

@@ -11,7 +11,7 @@ public class LiveTilesTests : EngineTest
 	public LiveTilesTests() { Host.Log.Clear(); }
 
 	// A group as a component of its screen object, its tiles 128 square; with a button text, an enabled app bar.
-	LiveTilesGroup Group(GameObject go, string title, int tiles, TileBehavioutType type, string button = null)
+	LiveTilesGroup Group(GameObject go, string title, int tiles, TileBehavioutType type, string button = null, string rightButton = null)
 	{
 		var g = go.AddComponent<LiveTilesGroup>();
 		g.title = title;
@@ -21,6 +21,7 @@ public class LiveTilesTests : EngineTest
 		if (button != null) {
 			g.appBar.enable = true;
 			g.appBar.leftAppBarButtons = new[] { new AppBarButtonInfo { Icon = new Texture2D(48, 48), Text = button } };
+			if (rightButton != null) g.appBar.rightAppBarButtons = new[] { new AppBarButtonInfo { Icon = new Texture2D(48, 48), Text = rightButton } };
 		}
 		g.TileClick += (s, e) => clicks.Add(title + e.TileIndex);
 		g.AppBarButtonClick += (s, e) => clicks.Add("bar" + e.AppBarButtonIndex);
@@ -42,7 +43,7 @@ public class LiveTilesTests : EngineTest
 		Hub(welcome);
 		game = new GameObject("GameScreen");
 		game.SetActive(false);
-		Group(game, "G", 6, TileBehavioutType.TOGGLE, "Play");
+		Group(game, "G", 6, TileBehavioutType.TOGGLE, "Play", "Quit");
 		Hub(game).title.leftTitleButton = new Texture2D(48, 48);
 		var mediator = new GameObject("Mediator").AddComponent<Mediator>();
 		mediator.welcomeScreen_GO = welcome;
@@ -80,7 +81,7 @@ public class LiveTilesTests : EngineTest
 	}
 
 	[Fact]
-	public void AppBarSlidesInAndItsLeftButtonShowsTheMessageBoxAndUnselectsTheTile()
+	public void AppBarSlidesInAndItsLeftAndRightButtonsShowTheirTextAndUnselectTheTile()
 	{
 		Demo();
 		Click(50, 110);
@@ -94,6 +95,10 @@ public class LiveTilesTests : EngineTest
 		Assert.Equal("Play", box.text);
 		Click(50, 110);
 		Assert.Equal(new[] { "W0", "G0", "bar0", "G0" }, clicks);
+		Host.Step(20);
+		Click(1550, 940);   // the right button, numbered after the left one
+		Assert.Equal("bar1", clicks[^1]);
+		Assert.Equal("Quit", box.text);
 	}
 
 	[Fact]

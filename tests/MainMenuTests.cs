@@ -252,7 +252,7 @@ public class MainMenuTests : EngineTest
 		c.sensitivity();
 		Assert.Equal(0.8f, PlayerPrefs.GetFloat("sens"));
 
-		PlayerPrefs.SetInt("sens", 2);
+		PlayerPrefs.SetFloat("sens", 2f);
 		var b = Add<controlSensivityMenu>("sensitivitySet");
 		b.snsvty0 = Choice("snsvty0", b.transform);
 		b.snsvty1 = Choice("snsvty1", b.transform);
@@ -261,7 +261,7 @@ public class MainMenuTests : EngineTest
 		labels = new[] { b.snsvty0, b.snsvty1, b.snsvty2 };
 		Assert.Equal(new[] { Color.gray, Color.gray, Color.white }, labels.Select(Colour));
 		b.snsvty1Btn();
-		Assert.Equal(1, PlayerPrefs.GetInt("sens"));
+		Assert.Equal(1f, PlayerPrefs.GetFloat("sens"));
 		Assert.Equal(new[] { Color.gray, Color.white, Color.gray }, labels.Select(Colour));
 	}
 

@@ -1,5 +1,5 @@
-// Stand-in for Unity UI (UnityEngine.UI) and UnityEvent: components that hold what they show; the host part clicks
-// a Button by invoking its onClick.
+// Stand-in for Unity UI (UnityEngine.UI) and UnityEvent: components that hold what they show (a password InputField
+// shows its text as asterisks); the host part clicks a Button by invoking its onClick.
 using System.Collections.Generic;
 using UnityEngine.Events;
 
@@ -50,12 +50,14 @@ namespace UnityEngine.UI
 
 	public class InputField : Selectable
 	{
+		public enum ContentType { Standard, Password }
+		public ContentType contentType;
 		public Text textComponent;
 		string current = "";
 		public string text
 		{
 			get { return current; }
-			set { current = value ?? ""; if (textComponent != null) textComponent.text = current; }
+			set { current = value ?? ""; if (textComponent != null) textComponent.text = contentType == ContentType.Password ? new string('*', current.Length) : current; }
 		}
 	}
 }
