@@ -331,6 +331,7 @@ public class MovingCam : MonoBehaviour {
 			yield break;
 		} else {
 
+			currentIndex = index;
 			float elapsedTime = 0;  
 			while (elapsedTime < time){
 
@@ -353,6 +354,7 @@ public class MovingCam : MonoBehaviour {
 				elapsedTime += Time.deltaTime;
 
 			}
+			currentIndex = this.index;
 			moving = false;
 
 

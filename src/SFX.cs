@@ -172,9 +172,9 @@ public class SFX : MonoBehaviour
         else if (linkToBike.coll_rearWheel.forwardFriction.stiffness >= 1.5f && pati)
         {
 
-            skidSound.pitch = 0;
+            skidSound.pitch = isSkidingRear ? 1 : 0;
             skidSound.volume = 0;
-            skidSound.Stop();
+            if (!isSkidingRear) skidSound.Stop();
             pati = false;
         }
 
@@ -186,7 +186,7 @@ public class SFX : MonoBehaviour
         if (pati)
         {
             skidSound.volume += Time.deltaTime;
-            skidSound.pitch -= Time.deltaTime;
+            skidSound.pitch = Mathf.Clamp01(skidSound.pitch - Time.deltaTime);
         }
 
     }

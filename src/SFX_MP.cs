@@ -180,8 +180,8 @@ public class SFX_MP : MonoBehaviour
 
         }
 
-        // Shares skidSound with the sideways skid, so a Stop in either branch cuts the other's
-        // sound.
+        // Shares skidSound with the sideways skid, so the sideways Stop cuts this sound; this
+        // branch stops it only when no sideways skid goes on.
         if (linkToBike.coll_rearWheel.forwardFriction.stiffness < 1.5f && !pati)
         {
             skidSound.pitch = 1;
@@ -191,9 +191,9 @@ public class SFX_MP : MonoBehaviour
         }
         else if (linkToBike.coll_rearWheel.forwardFriction.stiffness >= 1.5f && pati)
         {
-            skidSound.pitch = 0;
+            skidSound.pitch = isSkidingRear ? 1 : 0;
             skidSound.volume = 0f;
-            skidSound.Stop();
+            if (!isSkidingRear) skidSound.Stop();
             pati=false;
         }
 
@@ -207,7 +207,7 @@ public class SFX_MP : MonoBehaviour
         {
             // Fades in at 1 per second while pitch falls, reaching 0 after one second.
             skidSound.volume+=Time.deltaTime;
-            skidSound.pitch-=Time.deltaTime;
+            skidSound.pitch = Mathf.Clamp01(skidSound.pitch - Time.deltaTime);
         }
     }
     void playEngineWorkSound()

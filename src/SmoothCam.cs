@@ -143,6 +143,7 @@ public int index = 1;
 	
 
 	 void LateUpdate (){
+		if (camLoc1 == null) { return; }
 
         if (index == 0){
             _distance = 0;

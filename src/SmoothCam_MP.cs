@@ -103,6 +103,7 @@ public class SmoothCam_MP : Photon.MonoBehaviour
 
     void LateUpdate()
     {
+        if (!Go) { return; }
 
 
         if (index == 0)

@@ -73,7 +73,7 @@ public class baslangic_MP : MonoBehaviour
         // Resetting position, scale and colour each tick restarts the animation for every number.
         rect.anchoredPosition3D = startLoc;
         rect.localScale = new Vector3(1, 1, 1);
-        text.a = 255;
+        text.a = 1;
         te.color = text;
         // Each tick starts the next one until Basladi is set.
         if (!Basladi) { StartCoroutine(wait()); }

@@ -100,7 +100,7 @@ public class denemeBslngc : MonoBehaviour {
         
         rect.anchoredPosition3D = startLoc;
         rect.localScale = new Vector3(1, 1, 1);
-        text.a = 255;
+        text.a = 1;
         te.color = text;
         
      

@@ -15,6 +15,7 @@ public class finishPanelInspector : MonoBehaviour {
 	void Update () {
         for(int i=0;i<10;i++)
         {
+            if (objeler[i] == null) continue;
             trans[i] = objeler[i].transform.localPosition;
             scale[i] = objeler[i].transform.localScale;
         }

@@ -61,6 +61,7 @@ public class freeRideLvlBaslama : MonoBehaviour {
 
 		while(async.progress< 0.9f)
 		{
+			yield return null;
 		}
 
 		async.allowSceneActivation = true;

@@ -17,7 +17,7 @@ public class mltpquickrace : MonoBehaviour
     public void mltpQuickRaceMenuEnable()
     {
         gameObject.SetActive(true);
-        randomLevel = UnityEngine.Random.Range(1,20) ;
+        randomLevel = UnityEngine.Random.Range(1,21) ;
         
     }
     public void player1RaceBttnClrChng()

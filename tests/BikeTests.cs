@@ -186,6 +186,24 @@ public class BikeTests : EngineTest
 		Assert.Equal(0, cam.index);
 		Host.Run(2f);
 		Assert.Equal(point0, go.transform.position);
+		cam.motocrash = true;
+		Host.Run(1f);
+		var crash = s.player.transform.Find("Campoint2").position + new Vector3(0, 4, 0);
+		Assert.InRange((go.transform.position - point0).magnitude, 0.1f, 0.2f * (crash - point0).magnitude);
+		cam.motocrash = false;
+		Host.Run(2f);
+		Assert.Equal(point0, go.transform.position);
+		NoExceptions();
+	}
+
+	[Fact]
+	public void SmoothCamStaysIdleUntilSetGo()
+	{
+		LevelTests.Race();
+		var cam = new GameObject("cam").AddComponent<SmoothCam>();
+		cam.myCam = cam.gameObject.AddComponent<Camera>();
+		Host.Run(0.5f);
+		Assert.Equal(Vector3.zero, cam.transform.position);
 		NoExceptions();
 	}
 

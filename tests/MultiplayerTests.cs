@@ -129,6 +129,7 @@ public class MultiplayerTests : EngineTest
 	public void AnotherClientSpawnsAsideAndJoinsTheCountdownAtTheServerTime()
 	{
 		var s = S.Race(master: false);
+		Host.Run(0.5f);
 		s.game.OnPhotonCustomRoomPropertiesChanged(new Hashtable { { "st", PhotonNetwork.time - 6.9 } });
 		Host.Step(1);
 		Assert.Equal(new Vector3(5, 1, 0), playMan.LocalPlayerInstance.transform.position);
@@ -254,6 +255,7 @@ public class MultiplayerTests : EngineTest
 	public void ChaseCameraFollowsBehindSwitchesViewOnJumpAndShowsTheCrashView()
 	{
 		var s = S.Race();
+		new GameObject("idle").AddComponent<SmoothCam_MP>();
 		Host.Step(2);
 		var t = s.Bike.transform;
 		var cam = s.cam.transform;

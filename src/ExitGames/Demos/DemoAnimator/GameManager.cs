@@ -131,7 +131,7 @@ namespace ExitGames.Demos.DemoAnimator
 			}
 
 
-			if (timeset == false) {
+			if (timeset == false && StartTime != 0) {
 
                 // The countdown starts at the first whole number from 5 down that lies within 0.2
                 // of timer. For example, timer 3.1 gives a = 3. It fires only once.
