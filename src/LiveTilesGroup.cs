@@ -19,60 +19,20 @@ public class LiveTilesGroup : MonoBehaviour, ITilesGroup {
 	/// <summary>
 	/// Events delegate for Tiles
 	/// </summary>
-	private EventHandler<TileClickEventArgs> tileClick;
-	public event EventHandler<TileClickEventArgs> TileClick {
-		add {
-			EventHandler<TileClickEventArgs> handler = this.tileClick;
-			EventHandler<TileClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TileClickEventArgs> value2 = (EventHandler<TileClickEventArgs>)System.Delegate.Combine(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TileClickEventArgs>>(ref this.tileClick, value2, handler2);
-			} while (handler != handler2);
-		}
-		remove {
-			EventHandler<TileClickEventArgs> handler = this.tileClick;
-			EventHandler<TileClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TileClickEventArgs> value2 = (EventHandler<TileClickEventArgs>)System.Delegate.Remove(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TileClickEventArgs>>(ref this.tileClick, value2, handler2);
-			} while (handler != handler2);
-		}
-	}
+	public event EventHandler<TileClickEventArgs> TileClick;
 	protected virtual void OnTileClick (TileClickEventArgs e) {
-		if (this.tileClick != null) {
-			this.tileClick (this, e);
+		if (this.TileClick != null) {
+			this.TileClick (this, e);
 		}
 	}
 	public void UnCheckToggle () {
 		selectedTileIndex = -1;
 	}
-	private EventHandler<AppBarButtonClickEventArgs> appBarButtonClick;
-	public event EventHandler<AppBarButtonClickEventArgs> AppBarButtonClick {
-		add {
-			EventHandler<AppBarButtonClickEventArgs> handler = this.appBarButtonClick;
-			EventHandler<AppBarButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<AppBarButtonClickEventArgs> value2 = (EventHandler<AppBarButtonClickEventArgs>)System.Delegate.Combine(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<AppBarButtonClickEventArgs>>(ref this.appBarButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-		remove {
-			EventHandler<AppBarButtonClickEventArgs> handler = this.appBarButtonClick;
-			EventHandler<AppBarButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<AppBarButtonClickEventArgs> value2 = (EventHandler<AppBarButtonClickEventArgs>)System.Delegate.Remove(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<AppBarButtonClickEventArgs>>(ref this.appBarButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-	}
+	public event EventHandler<AppBarButtonClickEventArgs> AppBarButtonClick;
 
 	protected virtual void OnAppBarButtonClick (AppBarButtonClickEventArgs e) {
-		if (this.appBarButtonClick != null) {
-			this.appBarButtonClick (this, e);
+		if (this.AppBarButtonClick != null) {
+			this.AppBarButtonClick (this, e);
 		}
 	}
 	

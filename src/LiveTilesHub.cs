@@ -168,59 +168,19 @@ class LiveTilesHub : MonoBehaviour {
 
 	#region Events
 
-	private EventHandler<TitleButtonClickEventArgs> leftTitleButtonClick;
-	public event EventHandler<TitleButtonClickEventArgs> LeftTitleButtonClick {
-		add {
-			EventHandler<TitleButtonClickEventArgs> handler = this.leftTitleButtonClick;
-			EventHandler<TitleButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TitleButtonClickEventArgs> value2 = (EventHandler<TitleButtonClickEventArgs>)System.Delegate.Combine(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TitleButtonClickEventArgs>>(ref this.leftTitleButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-		remove {
-			EventHandler<TitleButtonClickEventArgs> handler = this.leftTitleButtonClick;
-			EventHandler<TitleButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TitleButtonClickEventArgs> value2 = (EventHandler<TitleButtonClickEventArgs>)System.Delegate.Remove(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TitleButtonClickEventArgs>>(ref this.leftTitleButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-	}
+	public event EventHandler<TitleButtonClickEventArgs> LeftTitleButtonClick;
 	
 	protected virtual void OnLeftTitleButtonClick(TitleButtonClickEventArgs e) {
-		if (this.leftTitleButtonClick != null) {
-			this.leftTitleButtonClick(this, e);
+		if (this.LeftTitleButtonClick != null) {
+			this.LeftTitleButtonClick(this, e);
 		}
 	}	
 	
-	private EventHandler<TitleButtonClickEventArgs> rightTitleButtonClick;
-	public event EventHandler<TitleButtonClickEventArgs> RightTitleButtonClick {
-		add {
-			EventHandler<TitleButtonClickEventArgs> handler = this.rightTitleButtonClick;
-			EventHandler<TitleButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TitleButtonClickEventArgs> value2 = (EventHandler<TitleButtonClickEventArgs>)System.Delegate.Combine(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TitleButtonClickEventArgs>>(ref this.rightTitleButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-		remove {
-			EventHandler<TitleButtonClickEventArgs> handler = this.rightTitleButtonClick;
-			EventHandler<TitleButtonClickEventArgs> handler2;
-			do {
-				handler2 = handler;
-				EventHandler<TitleButtonClickEventArgs> value2 = (EventHandler<TitleButtonClickEventArgs>)System.Delegate.Remove(handler2, value);
-				handler = System.Threading.Interlocked.CompareExchange<EventHandler<TitleButtonClickEventArgs>>(ref this.rightTitleButtonClick, value2, handler2);
-			} while (handler != handler2);
-		}
-	}
+	public event EventHandler<TitleButtonClickEventArgs> RightTitleButtonClick;
 	
 	protected virtual void OnRightTitleButtonClick(TitleButtonClickEventArgs e) {
-		if (this.rightTitleButtonClick != null) {
-			this.rightTitleButtonClick(this, e);
+		if (this.RightTitleButtonClick != null) {
+			this.RightTitleButtonClick(this, e);
 		}
 	}
 
