@@ -82,7 +82,7 @@ public class UIManager : MonoBehaviour {
 
                     if (rect[0].anchoredPosition3D.y > MenuDownTarget + 6)
                     {
-                        rect[0].anchoredPosition3D = Vector3.SmoothDamp((Vector3)rect[0].anchoredPosition3D, new Vector3(rect[0].anchoredPosition3D.x, MenuDownTarget, 0), ref velocity[0], 0.4f);
+                        rect[0].anchoredPosition3D = Vector3.SmoothDamp(rect[0].anchoredPosition3D, new Vector3(rect[0].anchoredPosition3D.x, MenuDownTarget, 0), ref velocity[0], 0.4f);
                        
                     }
 
@@ -98,7 +98,7 @@ public class UIManager : MonoBehaviour {
                    {
                     if (rect[i].anchoredPosition3D.y < UpTarget - 5)
                         {
-                            rect[i].anchoredPosition3D = Vector3.SmoothDamp((Vector3)rect[i].anchoredPosition3D, new Vector3(curPos[i].x - 20, UpTarget, 0), ref velocity[i], 0.4f);
+                            rect[i].anchoredPosition3D = Vector3.SmoothDamp(rect[i].anchoredPosition3D, new Vector3(curPos[i].x - 20, UpTarget, 0), ref velocity[i], 0.4f);
                            
                             rect[i].localScale = Vector3.SmoothDamp(rect[i].localScale, new Vector3(0.77f, 0.77f, 1.0f), ref velocity2[i], 0.4f);
                         }

@@ -8,7 +8,7 @@ public class csPrefebMake : MonoBehaviour {
 
 	void Start () 
 	{
-		_MakePrefeb = (Transform)Instantiate(MakePrefeb, transform.position, Quaternion.identity); // Transform a make 
+		_MakePrefeb = Instantiate(MakePrefeb, transform.position, Quaternion.identity); // Transform a make 
         _MakePrefeb.transform.parent = transform; //just making it a child of something makes things tidy in the heirarchy.
 	}
 	
@@ -25,7 +25,7 @@ public class csPrefebMake : MonoBehaviour {
 		}
 		else if (!_MakePrefeb) //otherwise, if it hasn't been made
 		{
-			_MakePrefeb = (Transform)Instantiate(MakePrefeb, transform.position, Quaternion.identity); //transform a make
+			_MakePrefeb = Instantiate(MakePrefeb, transform.position, Quaternion.identity); //transform a make
             	_MakePrefeb.transform.parent = transform; //just making it a child of something makes things tidy in the heirarchy.
 		}
 	}
