@@ -182,7 +182,7 @@ public class AiMotorv3 : MonoBehaviour {
 			}
 
 			// Uses the rider's own height for the target, so slope does not change steering.
-			steerVector = base.transform.InverseTransformPoint (new Vector3(path [currentPathObjv2].position.x , transform.position.y , path [currentPathObjv2].position.z));
+			steerVector = transform.InverseTransformPoint (new Vector3(path [currentPathObjv2].position.x , transform.position.y , path [currentPathObjv2].position.z));
 
 			// This is lateral offset over distance, in [-1, 1]. A target 3 right and 4 ahead gives
 			// 3/5 = 0.6.
@@ -277,59 +277,39 @@ public class AiMotorv3 : MonoBehaviour {
 		tmp = Quaternion.AngleAxis (frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
 		Vector3 tmp2;
 		tmp2 = Quaternion.AngleAxis (-frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
-		bool tmpBool = false;
 
 
 		pos.position += transform.forward * frontSensorStartPoint;
 		// A centre hit sets throttle to -0.5. A miss resets it to 0.9.
 		if (Physics.Raycast (pos.position, transform.forward, out hit, sensorLength)) {
-			tmpBool = true;
-			if (tmpBool == true)
-			{
-				flag++;
-				accelarete = -0.5f;
-			}
+			flag++;
+			accelarete = -0.5f;
 		} else {
 			accelarete = 0.9f;
 		}
 
-		tmpBool = false;
 		// A right ray hit steers -1, or -0.5 if only the angled ray hits. The left side mirrors
 		// this with +1 or +0.5, using sidewaySensorLength.
 		pos.position += transform.right * frontSensorSideDist;
 		if (Physics.Raycast (pos.position, transform.forward, out hit, sensorLength)) {
-			tmpBool = true;
-			if (tmpBool == true) {
-				flag++;
-				avoidSenstivity--;
-			}
+			flag++;
+			avoidSenstivity--;
 		} else if (Physics.Raycast (pos.position, tmp, out hit, sensorLength)) {
-			tmpBool = true;
-			if (tmpBool == true) {
-				avoidSenstivity -= 0.5f;
-				flag++;
-			}
+			avoidSenstivity -= 0.5f;
+			flag++;
 		}
 
-		tmpBool = false;
 		pos.position = this.transform.position;
 		pos.position += transform.forward * frontSensorStartPoint;
 		pos.position -= transform.right * frontSensorSideDist;
 		if (Physics.Raycast (pos.position, transform.forward, out hit, sidewaySensorLength)) {
-			tmpBool = true;
-			if (tmpBool == true) {
-				flag++;
-				avoidSenstivity++;
-			}
+			flag++;
+			avoidSenstivity++;
 		} else if (Physics.Raycast (pos.position, tmp2, out hit, sidewaySensorLength)) {
-			tmpBool = true;
-			if (tmpBool == true) {
-				flag++;
-				avoidSenstivity += 0.5f;
-			}
+			flag++;
+			avoidSenstivity += 0.5f;
 		}
 
-		tmpBool = false;
 		pos.position = this.transform.position;
 		pos.position += transform.forward * frontSensorStartPoint;
 
@@ -341,19 +321,15 @@ public class AiMotorv3 : MonoBehaviour {
 		if (avoidSenstivity == 0) 
 		{
 			if (Physics.Raycast (pos.position, transform.forward, out hit, sensorLength)) {
-				tmpBool = true;
-				if (tmpBool == true)
+				frontObject = true;
+				if (hit.normal.x < 0) 
 				{
-					frontObject = true;
-					if (hit.normal.x < 0) 
-					{
-						avoidSenstivity = -1f;
-					} else 
-					{
-						avoidSenstivity = 1f;
-					}
-
+					avoidSenstivity = -1f;
+				} else 
+				{
+					avoidSenstivity = 1f;
 				}
+
 			} else {
 				frontObject = false;
 			}
