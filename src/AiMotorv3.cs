@@ -271,12 +271,12 @@ public class AiMotorv3 : MonoBehaviour {
 		pos.localRotation = Quaternion.Euler (0f, 0f, -1f * this.transform.localRotation.eulerAngles.z);
 		RaycastHit hit;
 
-		Vector3 tmp;
+		Vector3 rightAngledDirection;
 		// Forward turned by plus and minus frontSensorsAngle about pos's up axis, used by the side
 		// sensors.
-		tmp = Quaternion.AngleAxis (frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
-		Vector3 tmp2;
-		tmp2 = Quaternion.AngleAxis (-frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
+		rightAngledDirection = Quaternion.AngleAxis (frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
+		Vector3 leftAngledDirection;
+		leftAngledDirection = Quaternion.AngleAxis (-frontSensorsAngle, pos.TransformDirection(Vector3.up)) * pos.TransformDirection(Vector3.forward);
 
 
 		pos.position += transform.forward * frontSensorStartPoint;
@@ -294,7 +294,7 @@ public class AiMotorv3 : MonoBehaviour {
 		if (Physics.Raycast (pos.position, transform.forward, out hit, sensorLength)) {
 			flag++;
 			avoidSenstivity--;
-		} else if (Physics.Raycast (pos.position, tmp, out hit, sensorLength)) {
+		} else if (Physics.Raycast (pos.position, rightAngledDirection, out hit, sensorLength)) {
 			avoidSenstivity -= 0.5f;
 			flag++;
 		}
@@ -305,7 +305,7 @@ public class AiMotorv3 : MonoBehaviour {
 		if (Physics.Raycast (pos.position, transform.forward, out hit, sidewaySensorLength)) {
 			flag++;
 			avoidSenstivity++;
-		} else if (Physics.Raycast (pos.position, tmp2, out hit, sidewaySensorLength)) {
+		} else if (Physics.Raycast (pos.position, leftAngledDirection, out hit, sidewaySensorLength)) {
 			flag++;
 			avoidSenstivity += 0.5f;
 		}

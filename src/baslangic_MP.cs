@@ -83,13 +83,13 @@ public class baslangic_MP : MonoBehaviour
     IEnumerator kay()
     {
 
-        float moveX = rect.localScale.x;
-        float moveY = rect.localScale.y;
+        float scaleX = rect.localScale.x;
+        float scaleY = rect.localScale.y;
         // A factor of 2 × deltaTime covers about 3% of the remaining distance per frame at 60 fps.
         rect.anchoredPosition3D = Vector3.Lerp(rect.anchoredPosition3D, endLoc, 2 * Time.deltaTime);
-        moveX = Mathf.Lerp(moveX, 2f, 2 * Time.deltaTime);
-        moveY = Mathf.Lerp(moveY, 2f, 2 * Time.deltaTime);
-        rect.localScale = new Vector3(moveX, moveY, 1);
+        scaleX = Mathf.Lerp(scaleX, 2f, 2 * Time.deltaTime);
+        scaleY = Mathf.Lerp(scaleY, 2f, 2 * Time.deltaTime);
+        rect.localScale = new Vector3(scaleX, scaleY, 1);
         text.a = Mathf.SmoothDamp(text.a, 0, ref velocity, 0.1f);
         te.color = text;
         yield return new WaitForEndOfFrame();
